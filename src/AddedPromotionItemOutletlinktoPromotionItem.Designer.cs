@@ -1,0 +1,28 @@
+using System.CodeDom.Compiler;
+using System.Data.Entity.Migrations;
+using System.Data.Entity.Migrations.Infrastructure;
+using System.Resources;
+
+namespace DataAccess.Migrations
+{
+    [GeneratedCode("EntityFramework.Migrations", "6.4.4")]
+    public sealed partial class AddedPromotionItemOutletlinktoPromotionItem : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(AddedPromotionItemOutletlinktoPromotionItem));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "202303020653461_Added PromotionItemOutlet link to PromotionItem"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace DataAccess.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.4.4")]
+    public sealed partial class changeskioskgroupsetting : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(changeskioskgroupsetting));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "202012171031329_changes kioskgroup setting"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}
