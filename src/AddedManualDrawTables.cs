@@ -17,6 +17,7 @@ namespace DataAccess.Migrations {
                         TotalSales = c.Int(nullable: false),
                         CyclicTicketID = c.Boolean(nullable: false),
                         CurrentCyclicNo = c.Int(),
+                        ThemeType = c.Int(nullable: false),
                     })
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)

@@ -3,7 +3,7 @@ namespace DataAccess.Migrations
     using System;
     using System.Data.Entity.Migrations;
     
-    public class AddedPromotionTriggerModels : DbMigration
+    public partial class AddedPromotionTriggerTxModels : DbMigration
     {
         public override void Up()
         {

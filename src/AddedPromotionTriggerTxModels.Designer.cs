@@ -5,7 +5,7 @@ namespace DataAccess.Migrations
     using System.Resources;
     
     [GeneratedCode("EntityFramework.Migrations", "6.4.4")]
-    public sealed class AddedPromotionTriggerTxModels : IMigrationMetadata
+    public sealed partial class AddedPromotionTriggerTxModels : IMigrationMetadata
     {
         private readonly ResourceManager Resources = new ResourceManager(typeof(AddedPromotionTriggerTxModels));
         

@@ -88,6 +88,7 @@ namespace DataAccess.Migrations
                     {
                         ID = c.Int(nullable: false, identity: true),
                         ScheduledBonusCriteriaHeader_ID = c.Int(nullable: false),
+                        PointsBonusCriteriaHeaderID = c.Int(nullable: false),
                         IsBuyLinkAchieved = c.Boolean(nullable: false),
                         IsPointsLinkAchieved = c.Boolean(nullable: false),
                         AwardBuyFirstTimeTranDate = c.Boolean(nullable: false),

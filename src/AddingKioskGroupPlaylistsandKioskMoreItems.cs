@@ -59,6 +59,7 @@ namespace DataAccess.Migrations
                         ID = c.Int(nullable: false, identity: true),
                         KioskGroupID = c.Int(nullable: false),
                         AppName = c.Int(nullable: false),
+                        GameType = c.Int(nullable: false),
                         PreviousPlaylistEnabled = c.Boolean(nullable: false),
                         NextPlaylistEnabled = c.Boolean(nullable: false),
                         AutoPlaylistEnabled = c.Boolean(nullable: false),

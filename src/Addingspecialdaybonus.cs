@@ -15,6 +15,7 @@ namespace DataAccess.Migrations
                     {
                         ID = c.Int(nullable: false, identity: true),
                         SpecialDayID = c.Int(nullable: false),
+                        PromotionItemID = c.Int(nullable: false),
                         MinimumCriteria = c.Int(nullable: false),
                         MaximumCriteria = c.Int(nullable: false),
                         BonusMultiplier = c.Int(nullable: false),

@@ -39,6 +39,638 @@ namespace DataAccess.Migrations
         }
         
         /// <summary>
+        /// Creates every table that Down drops, principal tables first, with the keys, foreign keys
+        /// and indexes that Down drops. The helpers in cz and TableColumns build the columns of
+        /// the tables whose shapes they fit.
+        /// </summary>
+        public override void Up()
+        {
+            var columns = new cz();
+            var tableColumns = new TableColumns();
+            CreateTable(
+                "dbo.Tier",
+                columns.aix)
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.PointsType",
+                columns.ajk)
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.AuditEntries",
+                columns.aiy)
+                .PrimaryKey(t => t.AuditEntryID);
+
+            CreateTable(
+                "dbo.AuditEntryProperties",
+                columns.aiz)
+                .PrimaryKey(t => t.AuditEntryPropertyID)
+                .ForeignKey("dbo.AuditEntries", t => t.AuditEntryID, cascadeDelete: true)
+                .Index(t => t.AuditEntryID);
+
+            CreateTable(
+                "dbo.Promotion",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        UID = c.Guid(nullable: false),
+                        Name = c.String(nullable: false, maxLength: 250),
+                        Description = c.String(),
+                        StartDate = c.DateTime(nullable: false),
+                        EndDate = c.DateTime(nullable: false),
+                        IsActive = c.Boolean(nullable: false),
+                    })
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.Games",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        Name = c.String(nullable: false),
+                        Description = c.String(),
+                        Route = c.String(),
+                        Type = c.Int(nullable: false),
+                    })
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.PromotionItem",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        PromotionID = c.Int(nullable: false),
+                        GameID = c.Int(nullable: false),
+                        Name = c.String(nullable: false, maxLength: 250),
+                        Description = c.String(),
+                        IsActive = c.Boolean(nullable: false),
+                        CreatedDate = c.DateTime(nullable: false),
+                    })
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.Promotion", t => t.PromotionID, cascadeDelete: true)
+                .ForeignKey("dbo.Games", t => t.GameID, cascadeDelete: true)
+                .Index(t => t.PromotionID)
+                .Index(t => t.GameID);
+
+            CreateTable(
+                "dbo.DiceAPrizeConfig",
+                columns.aja)
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
+                .Index(t => t.PromotionItemID);
+
+            CreateTable(
+                "dbo.DiceAPrizePrize",
+                columns.ajb)
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.DiceAPrizeConfig", t => t.DiceAPrizeConfig_ID)
+                .Index(t => t.DiceAPrizeConfig_ID);
+
+            CreateTable(
+                "dbo.EntryHeaderTx",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        PromotionItemID = c.Int(nullable: false),
+                        AccountNumber = c.String(nullable: false),
+                        TransactionDate = c.DateTime(nullable: false),
+                        TotalEntries = c.Int(nullable: false),
+                    })
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
+                .Index(t => t.PromotionItemID);
+
+            CreateTable(
+                "dbo.EntryDetailTx",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        EntryHeaderTxID = c.Int(nullable: false),
+                        PromotionItemPrizeID = c.Int(),
+                        EntryType = c.Int(nullable: false),
+                        Entries = c.Int(nullable: false),
+                        CreatedDate = c.DateTime(nullable: false),
+                    })
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.EntryHeaderTx", t => t.EntryHeaderTxID, cascadeDelete: true)
+                .Index(t => t.EntryHeaderTxID);
+
+            CreateTable(
+                "dbo.VoucherTicket",
+                columns.ajc)
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
+                .ForeignKey("dbo.EntryDetailTx", t => t.EntryDetailTxID, cascadeDelete: true)
+                .Index(t => t.PromotionItemID)
+                .Index(t => t.EntryDetailTxID);
+
+            CreateTable(
+                "dbo.ElectronicDrawConfig",
+                columns.ajd)
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
+                .Index(t => t.PromotionItemID);
+
+            CreateTable(
+                "dbo.ElectronicDrawGroup",
+                columns.aje)
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.ElectronicDrawConfig", t => t.ElectronicDrawConfigID, cascadeDelete: true)
+                .Index(t => t.ElectronicDrawConfigID);
+
+            CreateTable(
+                "dbo.ElectronicDrawPrize",
+                columns.ajf)
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.ElectronicDrawGroup", t => t.ElectronicDrawGroupID, cascadeDelete: true)
+                .Index(t => t.ElectronicDrawGroupID);
+
+            CreateTable(
+                "dbo.FreeCriteriaHeader",
+                columns.ajg)
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
+                .Index(t => t.PromotionItemID);
+
+            CreateTable(
+                "dbo.PointsCriteriaHeader",
+                columns.ajm)
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
+                .ForeignKey("dbo.PointsType", t => t.PointsTypeID, cascadeDelete: true)
+                .Index(t => t.PromotionItemID)
+                .Index(t => t.PointsTypeID);
+
+            CreateTable(
+                "dbo.Group",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        UID = c.Guid(nullable: false),
+                        Name = c.String(nullable: false, maxLength: 150),
+                        Description = c.String(),
+                        IsActive = c.Boolean(nullable: false),
+                    })
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.PointsCriteriaDetail",
+                columns.ajh)
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.PointsCriteriaHeader", t => t.PointsCriteriaHeaderID, cascadeDelete: true)
+                .ForeignKey("dbo.Tier", t => t.TierID)
+                .ForeignKey("dbo.Group", t => t.GroupID)
+                .Index(t => t.PointsCriteriaHeaderID)
+                .Index(t => t.TierID)
+                .Index(t => t.GroupID);
+
+            CreateTable(
+                "dbo.Area",
+                columns.aji)
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.Playlist",
+                columns.ajj)
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.RegisteredPrinter",
+                columns.ajl)
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.PurchaseCriteriaHeader",
+                columns.ajv)
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
+                .ForeignKey("dbo.PointsType", t => t.PointsTypeID, cascadeDelete: true)
+                .Index(t => t.PromotionItemID)
+                .Index(t => t.PointsTypeID);
+
+            CreateTable(
+                "dbo.PurchaseCriteriaDetail",
+                columns.ajn)
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.PurchaseCriteriaHeader", t => t.PurchaseCriteriaHeaderID, cascadeDelete: true)
+                .ForeignKey("dbo.Tier", t => t.TierID)
+                .ForeignKey("dbo.Group", t => t.GroupID)
+                .Index(t => t.PurchaseCriteriaHeaderID)
+                .Index(t => t.TierID)
+                .Index(t => t.GroupID);
+
+            CreateTable(
+                "dbo.SystemFolder",
+                columns.ajo)
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.PromotionItemMedia",
+                columns.ajp)
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
+                .Index(t => t.PromotionItemID);
+
+            CreateTable(
+                "dbo.PromotionItemDetail",
+                columns.ajq)
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
+                .Index(t => t.PromotionItemID);
+
+            CreateTable(
+                "dbo.Kiosk",
+                tableColumns.ShortNameEntryColumns)
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.Area", t => t.Area_ID)
+                .Index(t => t.Area_ID);
+
+            CreateTable(
+                "dbo.KioskAssignedPlaylist",
+                columns.ajr)
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.Kiosk", t => t.KioskID, cascadeDelete: true)
+                .ForeignKey("dbo.Playlist", t => t.PlaylistID, cascadeDelete: true)
+                .Index(t => t.KioskID)
+                .Index(t => t.PlaylistID);
+
+            CreateTable(
+                "dbo.VisitsCriteriaHeaders",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        PromotionItemID = c.Int(nullable: false),
+                        DetailLimit = c.Int(nullable: false),
+                    })
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
+                .Index(t => t.PromotionItemID);
+
+            CreateTable(
+                "dbo.VisitsCriteriaDetail",
+                columns.ajs)
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.VisitsCriteriaHeaders", t => t.VisitsCriteriaHeaderID, cascadeDelete: true)
+                .ForeignKey("dbo.Tier", t => t.TierID)
+                .ForeignKey("dbo.Group", t => t.GroupID)
+                .Index(t => t.VisitsCriteriaHeaderID)
+                .Index(t => t.TierID)
+                .Index(t => t.GroupID);
+
+            CreateTable(
+                "dbo.PromotionItemPeriod",
+                columns.ajt)
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
+                .Index(t => t.PromotionItemID);
+
+            CreateTable(
+                "dbo.PromotionItemPrize",
+                columns.aju)
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
+                .Index(t => t.PromotionItemID);
+
+            CreateTable(
+                "dbo.ElectronicDrawWinner",
+                tableColumns.LinkEntryColumns)
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.PayFastTx",
+                tableColumns.AmountRecordColumns)
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.Package",
+                tableColumns.CodedEntryColumns)
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.IdentityUsers",
+                tableColumns.UserColumns)
+                .PrimaryKey(t => t.Id)
+                .Index(t => t.UserName, unique: true, name: "UserNameIndex");
+
+            CreateTable(
+                "dbo.AspNetUserClaims",
+                tableColumns.UserClaimColumns)
+                .PrimaryKey(t => t.Id)
+                .ForeignKey("dbo.IdentityUsers", t => t.IdentityUser_Id)
+                .Index(t => t.IdentityUser_Id);
+
+            CreateTable(
+                "dbo.AspNetUserLogins",
+                tableColumns.UserLoginColumns)
+                .PrimaryKey(t => new { t.LoginProvider, t.ProviderKey, t.UserId })
+                .ForeignKey("dbo.IdentityUsers", t => t.IdentityUser_Id)
+                .Index(t => t.IdentityUser_Id);
+
+            CreateTable(
+                "dbo.AspNetRoles",
+                c => new
+                    {
+                        Id = c.String(nullable: false, maxLength: 128),
+                        Name = c.String(nullable: false, maxLength: 256),
+                    })
+                .PrimaryKey(t => t.Id)
+                .Index(t => t.Name, unique: true, name: "RoleNameIndex");
+
+            CreateTable(
+                "dbo.AspNetUserRoles",
+                tableColumns.UserRoleColumns)
+                .PrimaryKey(t => new { t.UserId, t.RoleId })
+                .ForeignKey("dbo.AspNetRoles", t => t.RoleId, cascadeDelete: true)
+                .ForeignKey("dbo.IdentityUsers", t => t.IdentityUser_Id)
+                .Index(t => t.RoleId)
+                .Index(t => t.IdentityUser_Id);
+
+            CreateTable(
+                "dbo.ElectronicDrawTicketHeader",
+                tableColumns.KeyedPairColumns)
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.AspNetUsers",
+                c => new
+                    {
+                        Id = c.String(nullable: false, maxLength: 128),
+                        FirstName = c.String(),
+                        LastName = c.String(),
+                    })
+                .PrimaryKey(t => t.Id)
+                .ForeignKey("dbo.IdentityUsers", t => t.Id)
+                .Index(t => t.Id);
+
+            CreateTable(
+                "dbo.TokenBalance",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        Balance = c.Int(nullable: false),
+                        LastUpdated = c.DateTime(nullable: false),
+                        User_Id = c.String(maxLength: 128),
+                    })
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.IdentityUsers", t => t.User_Id)
+                .Index(t => t.User_Id);
+
+            CreateTable(
+                "dbo.TicketType",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        Name = c.String(nullable: false),
+                        Description = c.String(),
+                    })
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.TicketTX",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        UserID = c.String(maxLength: 128),
+                        TicketTypeID = c.Int(nullable: false),
+                        Subject = c.String(nullable: false),
+                        Description = c.String(),
+                        Status = c.Int(nullable: false),
+                        CreatedDate = c.DateTime(nullable: false),
+                    })
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.IdentityUsers", t => t.UserID)
+                .ForeignKey("dbo.TicketType", t => t.TicketTypeID, cascadeDelete: true)
+                .Index(t => t.UserID)
+                .Index(t => t.TicketTypeID);
+
+            CreateTable(
+                "dbo.Features",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        Name = c.String(nullable: false),
+                    })
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.Permission",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        FeatureID = c.Int(nullable: false),
+                        RoleID = c.String(nullable: false, maxLength: 128),
+                        CanView = c.Boolean(nullable: false),
+                        CanModify = c.Boolean(nullable: false),
+                        CanAuthorise = c.Boolean(nullable: false),
+                        CanReport = c.Boolean(nullable: false),
+                        CanRedeem = c.Boolean(nullable: false),
+                    })
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.AspNetRoles", t => t.RoleID, cascadeDelete: true)
+                .ForeignKey("dbo.Features", t => t.FeatureID, cascadeDelete: true)
+                .Index(t => t.RoleID)
+                .Index(t => t.FeatureID);
+
+            CreateTable(
+                "dbo.PlayListItem",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        PlaylistID = c.Int(nullable: false),
+                        FolderFileID = c.Int(nullable: false),
+                        Order = c.Int(nullable: false),
+                        Duration = c.Int(nullable: false),
+                    })
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.Playlist", t => t.PlaylistID, cascadeDelete: true)
+                .Index(t => t.PlaylistID);
+
+            CreateTable(
+                "dbo.Invoice",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        PackageID = c.Int(nullable: false),
+                        InvoiceNumber = c.String(nullable: false),
+                        Amount = c.Decimal(nullable: false, precision: 18, scale: 2),
+                        CreatedDate = c.DateTime(nullable: false),
+                        IsPaid = c.Boolean(nullable: false),
+                        User_Id = c.String(maxLength: 128),
+                    })
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.IdentityUsers", t => t.User_Id)
+                .ForeignKey("dbo.Package", t => t.PackageID, cascadeDelete: true)
+                .Index(t => t.User_Id)
+                .Index(t => t.PackageID);
+
+            CreateTable(
+                "dbo.VoucherConfig",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        PromotionItemID = c.Int(nullable: false),
+                        VoucherValue = c.Decimal(nullable: false, precision: 18, scale: 2),
+                        ExpiryDays = c.Int(nullable: false),
+                        Terms = c.String(),
+                    })
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
+                .Index(t => t.PromotionItemID);
+
+            CreateTable(
+                "dbo.PromotionItemParticipant",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        PromotionItemID = c.Int(nullable: false),
+                        TierID = c.Int(),
+                        GroupID = c.Int(),
+                    })
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.Tier", t => t.TierID)
+                .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
+                .ForeignKey("dbo.Group", t => t.GroupID)
+                .Index(t => t.TierID)
+                .Index(t => t.PromotionItemID)
+                .Index(t => t.GroupID);
+
+            CreateTable(
+                "dbo.FreeCriteriaDetail",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        FreeCriteriaHeaderID = c.Int(nullable: false),
+                        TierID = c.Int(),
+                        GroupID = c.Int(),
+                        Entries = c.Int(nullable: false),
+                    })
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.Tier", t => t.TierID)
+                .ForeignKey("dbo.Group", t => t.GroupID)
+                .ForeignKey("dbo.FreeCriteriaHeader", t => t.FreeCriteriaHeaderID, cascadeDelete: true)
+                .Index(t => t.TierID)
+                .Index(t => t.GroupID)
+                .Index(t => t.FreeCriteriaHeaderID);
+
+            CreateTable(
+                "dbo.GroupMember",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        GroupID = c.Int(nullable: false),
+                        AccountNumber = c.String(nullable: false),
+                        DateAdded = c.DateTime(nullable: false),
+                    })
+                .PrimaryKey(t => t.ID)
+                .ForeignKey("dbo.Group", t => t.GroupID, cascadeDelete: true)
+                .Index(t => t.GroupID);
+
+            CreateTable(
+                "dbo.ElectronicDrawTicket",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        UID = c.Guid(nullable: false),
+                        PromotionItemID = c.Int(nullable: false),
+                        EntryDetailTxID = c.Int(nullable: false),
+                        IssueDateTime = c.DateTime(nullable: false),
+                        StartTicketNumber = c.Int(nullable: false),
+                        EndTicketNumber = c.Int(nullable: false),
+                        TicketCount = c.Int(nullable: false),
+                        Cancelled = c.Boolean(nullable: false),
+                        Won = c.Boolean(nullable: false),
+                    })
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.Site",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        UID = c.Guid(nullable: false),
+                        Name = c.String(nullable: false, maxLength: 150),
+                        ProviderAddress = c.String(nullable: false, maxLength: 100),
+                        TimeZone = c.String(),
+                    })
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.ServiceTiming",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        Name = c.String(nullable: false),
+                        Interval = c.Int(nullable: false),
+                        LastRun = c.DateTime(),
+                        IsEnabled = c.Boolean(nullable: false),
+                    })
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.UserDeviceLock",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        UserID = c.String(nullable: false, maxLength: 128),
+                        DeviceID = c.String(nullable: false),
+                        IsLocked = c.Boolean(nullable: false),
+                    })
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.UserDeviceInteraction",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        UserID = c.String(nullable: false, maxLength: 128),
+                        DeviceID = c.String(nullable: false),
+                        Action = c.String(),
+                        InteractionDate = c.DateTime(nullable: false),
+                    })
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.PayPalTx",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        PackageID = c.Int(nullable: false),
+                        PaymentID = c.String(nullable: false),
+                        PayerID = c.String(),
+                        Amount = c.Decimal(nullable: false, precision: 18, scale: 2),
+                        Status = c.String(),
+                        CreatedDate = c.DateTime(nullable: false),
+                        UserID = c.String(nullable: false, maxLength: 128),
+                    })
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.FolderFile",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        SystemFolderID = c.Int(nullable: false),
+                        FileName = c.String(nullable: false, maxLength: 250),
+                        FileType = c.Int(nullable: false),
+                        Size = c.Int(nullable: false),
+                        UploadedDate = c.DateTime(nullable: false),
+                    })
+                .PrimaryKey(t => t.ID);
+
+            CreateTable(
+                "dbo.RuleTemplate",
+                c => new
+                    {
+                        ID = c.Int(nullable: false, identity: true),
+                        Name = c.String(nullable: false, maxLength: 150),
+                        Rules = c.String(),
+                    })
+                .PrimaryKey(t => t.ID);
+        }
+
+
+        /// <summary>
         /// Rolls back the whole initial schema, and every row in these tables is lost with it. The
         /// order matters: all foreign keys go first, then the indexes, then the tables. Once no
         /// constraint is left, the tables can be dropped in any order. Any foreign key added to Up
@@ -234,6 +866,43 @@ namespace DataAccess.Migrations
             // Area was referenced by Kiosk through Area_ID. That key was already dropped, so
             // placing Area last is not required.
             DropTable("dbo.Area");
+            DropTable("dbo.RuleTemplate");
         }
+    
+
+        // The column holders of the helpers: each property, in order, names a column, and EF reads
+        // them by reflection. Two helpers that return the same holder give the same column names.
+        private sealed record a<TID, TUID, TName, TDescription>(TID ID, TUID UID, TName Name, TDescription Description);
+        private sealed record b<TAuditEntryID, TEntitySetName, TEntityTypeName, TState, TStateName, TCreatedBy, TCreatedDate, TUserID, TDiscriminator>(TAuditEntryID AuditEntryID, TEntitySetName EntitySetName, TEntityTypeName EntityTypeName, TState State, TStateName StateName, TCreatedBy CreatedBy, TCreatedDate CreatedDate, TUserID UserID, TDiscriminator Discriminator);
+        private sealed record d<TAuditEntryPropertyID, TAuditEntryID, TRelationName, TPropertyName, TOldValue, TNewValue>(TAuditEntryPropertyID AuditEntryPropertyID, TAuditEntryID AuditEntryID, TRelationName RelationName, TPropertyName PropertyName, TOldValue OldValue, TNewValue NewValue);
+        private sealed record e<TID, TPromotionItemID, TThemeType, TNumberOfDice>(TID ID, TPromotionItemID PromotionItemID, TThemeType ThemeType, TNumberOfDice NumberOfDice);
+        private sealed record f<TID, TPrizeID, TQuantity, TDiceAPrizeConfig_ID>(TID ID, TPrizeID PrizeID, TQuantity Quantity, TDiceAPrizeConfig_ID DiceAPrizeConfig_ID);
+        private sealed record g<TID, TUID, TPromotionItemID, TEntryDetailTxID, TQuantity>(TID ID, TUID UID, TPromotionItemID PromotionItemID, TEntryDetailTxID EntryDetailTxID, TQuantity Quantity);
+        private sealed record h<TID, TPromotionItemID, TThemeType, TCyclicTicketID, TCurrentCyclicNo>(TID ID, TPromotionItemID PromotionItemID, TThemeType ThemeType, TCyclicTicketID CyclicTicketID, TCurrentCyclicNo CurrentCyclicNo);
+        private sealed record i<TID, TElectronicDrawConfigID, TName>(TID ID, TElectronicDrawConfigID ElectronicDrawConfigID, TName Name);
+        private sealed record j<TID, TElectronicDrawGroupID, TPrizeID>(TID ID, TElectronicDrawGroupID ElectronicDrawGroupID, TPrizeID PrizeID);
+        private sealed record k<TID, TPromotionItemID, TIsDaily, TIsOncePerUser>(TID ID, TPromotionItemID PromotionItemID, TIsDaily IsDaily, TIsOncePerUser IsOncePerUser);
+        private sealed record l<TID, TPointsCriteriaHeaderID, TTierID, TGroupID, TEntries>(TID ID, TPointsCriteriaHeaderID PointsCriteriaHeaderID, TTierID TierID, TGroupID GroupID, TEntries Entries);
+        private sealed record n<TID, TUID, TName>(TID ID, TUID UID, TName Name);
+        private sealed record o<TID, TUID, TDuration, TName>(TID ID, TUID UID, TDuration Duration, TName Name);
+        private sealed record p<TID, TName, TDescription, TIPAddress, TMACAddress, TPort>(TID ID, TName Name, TDescription Description, TIPAddress IPAddress, TMACAddress MACAddress, TPort Port);
+        private sealed record q<TID, TPromotionItemID, TPointsTypeID, TEvaluateWithMaxAmount, TEvaluateWithMaxDays>(TID ID, TPromotionItemID PromotionItemID, TPointsTypeID PointsTypeID, TEvaluateWithMaxAmount EvaluateWithMaxAmount, TEvaluateWithMaxDays EvaluateWithMaxDays);
+        private sealed record r<TID, TPurchaseCriteriaHeaderID, TTierID, TGroupID, TMinimumAmount, TMaximumAmount, TIsMultiplier, TEntries, TIsCumulative>(TID ID, TPurchaseCriteriaHeaderID PurchaseCriteriaHeaderID, TTierID TierID, TGroupID GroupID, TMinimumAmount MinimumAmount, TMaximumAmount MaximumAmount, TIsMultiplier IsMultiplier, TEntries Entries, TIsCumulative IsCumulative);
+        private sealed record s<TID, TUID, TName, TPath, TIsSystem>(TID ID, TUID UID, TName Name, TPath Path, TIsSystem IsSystem);
+        private sealed record u<TID, TUID, TTitle, TDescription, TPromotionItemID, TMediaType, TUrl, TIsDefault, TThumbnailUrl, TCreatedDate>(TID ID, TUID UID, TTitle Title, TDescription Description, TPromotionItemID PromotionItemID, TMediaType MediaType, TUrl Url, TIsDefault IsDefault, TThumbnailUrl ThumbnailUrl, TCreatedDate CreatedDate);
+        private sealed record v<TID, TPromotionItemID, TTitle, TDescription, TCanPrint, TCanEmail, TCanSms, TShowOnKiosk, TShowOnWeb>(TID ID, TPromotionItemID PromotionItemID, TTitle Title, TDescription Description, TCanPrint CanPrint, TCanEmail CanEmail, TCanSms CanSms, TShowOnKiosk ShowOnKiosk, TShowOnWeb ShowOnWeb);
+        private sealed record w<TID, TKioskID, TAppName, TPlaylistID>(TID ID, TKioskID KioskID, TAppName AppName, TPlaylistID PlaylistID);
+        private sealed record x<TID, TVisitsCriteriaHeaderID, TTierID, TGroupID, TIsConsecutive, TNumberOfVisits>(TID ID, TVisitsCriteriaHeaderID VisitsCriteriaHeaderID, TTierID TierID, TGroupID GroupID, TIsConsecutive IsConsecutive, TNumberOfVisits NumberOfVisits);
+        private sealed record y<TID, TPromotionItemID, TStartDateTime, TEndDateTime, TDrawDateTime, TClaimExpiryDateTime, TIsRecurring, TRecurUntil, TIsCancelled, TCancelledDateTime>(TID ID, TPromotionItemID PromotionItemID, TStartDateTime StartDateTime, TEndDateTime EndDateTime, TDrawDateTime DrawDateTime, TClaimExpiryDateTime ClaimExpiryDateTime, TIsRecurring IsRecurring, TRecurUntil RecurUntil, TIsCancelled IsCancelled, TCancelledDateTime CancelledDateTime);
+        private sealed record z<TID, TUID, TPromotionItemID, TName, TOdds, TPrice, TCost, TFrequency, TRemainFreq, TOddsMin, TOddsMax, TExtraOdds, TIsDefault, TExtraProb, TDefaultGiveAway>(TID ID, TUID UID, TPromotionItemID PromotionItemID, TName Name, TOdds Odds, TPrice Price, TCost Cost, TFrequency Frequency, TRemainFreq RemainFreq, TOddsMin OddsMin, TOddsMax OddsMax, TExtraOdds ExtraOdds, TIsDefault IsDefault, TExtraProb ExtraProb, TDefaultGiveAway DefaultGiveAway);
+        private sealed record aj<TID, TDrawUID, TElectronicDrawConfigID, TGroupUID, TElectronicDrawGroupID, TPrizeUID, TElectronicDrawPrizeID, TTicketNumber, TAccountNumber>(TID ID, TDrawUID DrawUID, TElectronicDrawConfigID ElectronicDrawConfigID, TGroupUID GroupUID, TElectronicDrawGroupID ElectronicDrawGroupID, TPrizeUID PrizeUID, TElectronicDrawPrizeID ElectronicDrawPrizeID, TTicketNumber TicketNumber, TAccountNumber AccountNumber);
+        private sealed record ak<TID, TUID, TPackageID, TMerchantID, TMerchantKey, TAmount, TItemName, TQuantity, TStatus, TCreatedDate, TCompletedDate, TCancelledDate, TPaymentID, TSignature, TReturnUrl, TCancelUrl, TNotifyUrl, TUserID>(TID ID, TUID UID, TPackageID PackageID, TMerchantID MerchantID, TMerchantKey MerchantKey, TAmount Amount, TItemName ItemName, TQuantity Quantity, TStatus Status, TCreatedDate CreatedDate, TCompletedDate CompletedDate, TCancelledDate CancelledDate, TPaymentID PaymentID, TSignature Signature, TReturnUrl ReturnUrl, TCancelUrl CancelUrl, TNotifyUrl NotifyUrl, TUserID UserID);
+        private sealed record al<TID, TName, TDescription, TTokens, TPrice, TValidDays, TCurrency>(TID ID, TName Name, TDescription Description, TTokens Tokens, TPrice Price, TValidDays ValidDays, TCurrency Currency);
+        private sealed record am<TId, TEmail, TEmailConfirmed, TPasswordHash, TSecurityStamp, TPhoneNumber, TPhoneNumberConfirmed, TTwoFactorEnabled, TLockoutEndDateUtc, TLockoutEnabled, TAccessFailedCount, TUserName>(TId Id, TEmail Email, TEmailConfirmed EmailConfirmed, TPasswordHash PasswordHash, TSecurityStamp SecurityStamp, TPhoneNumber PhoneNumber, TPhoneNumberConfirmed PhoneNumberConfirmed, TTwoFactorEnabled TwoFactorEnabled, TLockoutEndDateUtc LockoutEndDateUtc, TLockoutEnabled LockoutEnabled, TAccessFailedCount AccessFailedCount, TUserName UserName);
+        private sealed record an<TId, TUserId, TClaimType, TClaimValue, TIdentityUser_Id>(TId Id, TUserId UserId, TClaimType ClaimType, TClaimValue ClaimValue, TIdentityUser_Id IdentityUser_Id);
+        private sealed record ao<TLoginProvider, TProviderKey, TUserId, TIdentityUser_Id>(TLoginProvider LoginProvider, TProviderKey ProviderKey, TUserId UserId, TIdentityUser_Id IdentityUser_Id);
+        private sealed record aq<TUserId, TRoleId, TIdentityUser_Id>(TUserId UserId, TRoleId RoleId, TIdentityUser_Id IdentityUser_Id);
+        private sealed record at<TID, TUID, TName, TDescription, TArea_ID>(TID ID, TUID UID, TName Name, TDescription Description, TArea_ID Area_ID);
+        private sealed record au<TID, TUID, TPromotionItemID, TLastTicketNumber>(TID ID, TUID UID, TPromotionItemID PromotionItemID, TLastTicketNumber LastTicketNumber);
     }
 }

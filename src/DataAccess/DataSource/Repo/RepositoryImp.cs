@@ -10,6 +10,7 @@ using log4net;
 using CachingLayer;
 using System.Configuration;
 using DataAccess.Context;
+using DbContext = DataAccess.Context.DbContext;
 using Models.Audits;
 using System.Data.Entity.Migrations;
 using log4net.Appender;

@@ -1,0 +1,15 @@
+using System;
+
+namespace Models.System
+{
+    public class KioskInteraction
+    {
+        public int ID { get; set; }
+        public string Controller { get; set; }
+        public string Action { get; set; }
+        public string Token { get; set; }
+        public int? UniqueID { get; set; }
+        public DateTime EnteredOn { get; set; }
+        public int ExitedOn { get; set; }
+    }
+}

@@ -1,8 +1,0 @@
-namespace DataAccess.Migrations
-{
-    using System.Data.Entity.Migrations;
-    
-    public partial class Initial : DbMigration
-    {
-    }
-}
