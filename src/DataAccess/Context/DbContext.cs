@@ -406,10 +406,9 @@ namespace DataAccess.Context  {
 
                 return rowAffecteds;
             }
-            // The unaudited path returns 0 whatever the save affected, unlike the synchronous
-            // SaveChanges, which returns the real count.
-            await base.SaveChangesAsync(cancellationToken).ConfigureAwait(false);
-            return 0;
+            // Without an audit session, the save runs with no audit entries and returns its count,
+            // as the synchronous SaveChanges does.
+            return await base.SaveChangesAsync(cancellationToken).ConfigureAwait(false);
         }
 
         public override Task<int> SaveChangesAsync() {

@@ -300,13 +300,13 @@ namespace DataAccess.DataSource.Repo {
       public bool Update( TEntity entity , bool bAudit = true ) {
           try {
                 
-                // Unlike Add, the cached full list is not removed here. Only the single-record
-                // entry is replaced, so GetAll can return an older copy of this row.
+                // As in Add, the cached full list is dropped and the single-record entry replaced.
                 this.Context.Set< TEntity >().AddOrUpdate( entity );
                 this.Context.SaveChanges();
 
                 if (CachEnabledForType<TEntity>()) {
                     var cacheKey = m_cacheKey + "-" + GetPropValue(entity, "ID").ToString();
+                    SingletonCacheInstance.CacheInstance.RemoveRecord(m_cacheKey);
                     SingletonCacheInstance.CacheInstance.RemoveRecord(cacheKey);
                     SingletonCacheInstance.CacheInstance.SetRecordAsync(cacheKey, entity);
                 }
@@ -347,8 +347,17 @@ namespace DataAccess.DataSource.Repo {
         return null;      
         }
 
+        /// <summary>
+        /// Runs the SQL text as SqlList does and returns its one row mapped to T, or the default when
+        /// there is none or the query fails.
+        /// </summary>
         public T SqlSingle<T>( string sqlQuery) {
-            throw new Exception("ASDFASFD");
+            try {
+                return this.Context.Database.SqlQuery<T>(sqlQuery).SingleOrDefault();
+            } catch ( Exception e ) {
+            dblog.Error("[SYSTEM-DATA-LAYER] SqlSingle Failed to execute query or map results : " + sqlQuery, e);
+            }
+        return default(T);
         }
 
 
