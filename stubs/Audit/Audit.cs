@@ -1,0 +1,275 @@
+// Stand-in for Z.EntityFramework.Plus.EF6 (its Audit feature), written for this project from its
+// callers; it holds only the members the project uses.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Data.Entity;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Infrastructure;
+using System.Globalization;
+using System.Linq;
+
+namespace Z.EntityFramework.Plus
+{
+    /// <summary>Holds the process-wide default audit configuration.</summary>
+    public static class AuditManager
+    {
+        public static AuditConfiguration DefaultConfiguration { get; } = new AuditConfiguration();
+    }
+
+    /// <summary>Settings of an Audit. Each Audit takes a copy of the default when made.</summary>
+    public class AuditConfiguration
+    {
+        /// <summary>Makes each entry; when null, a plain AuditEntry is made.</summary>
+        public Func<AuditEntryFactoryArgs, AuditEntry> AuditEntryFactory { get; set; }
+
+        /// <summary>Meant to add the audit's entries to the context before they are saved.</summary>
+        public Action<DbContext, Audit> AutoSavePreAction { get; set; }
+
+        internal AuditConfiguration Clone()
+        {
+            return new AuditConfiguration
+            {
+                AuditEntryFactory = AuditEntryFactory,
+                AutoSavePreAction = AutoSavePreAction,
+            };
+        }
+    }
+
+    /// <summary>What the entry factory is given: the context and the change being audited.</summary>
+    public class AuditEntryFactoryArgs
+    {
+        public AuditEntryFactoryArgs(DbContext context, ObjectStateEntry objectStateEntry)
+        {
+            Context = context;
+            ObjectStateEntry = objectStateEntry;
+        }
+
+        public DbContext Context { get; }
+
+        public ObjectStateEntry ObjectStateEntry { get; }
+    }
+
+    /// <summary>
+    /// Records the pending changes of a context: call PreSaveChanges before the save and
+    /// PostSaveChanges after it, then save Entries (for example through AutoSavePreAction).
+    /// </summary>
+    public class Audit
+    {
+        private readonly List<KeyValuePair<AuditEntry, object>> added = new List<KeyValuePair<AuditEntry, object>>();
+        private DbContext context;
+
+        public Audit()
+        {
+            Configuration = AuditManager.DefaultConfiguration.Clone();
+            Entries = new List<AuditEntry>();
+        }
+
+        public string CreatedBy { get; set; }
+
+        public AuditConfiguration Configuration { get; set; }
+
+        public List<AuditEntry> Entries { get; set; }
+
+        /// <summary>
+        /// Makes one entry per added, modified or deleted entity in the context (audit entries
+        /// themselves excepted), with one property row per scalar property: the new value for an
+        /// added entity, the old value for a deleted one, old and new for each changed property of
+        /// a modified one.
+        /// </summary>
+        public void PreSaveChanges(DbContext context)
+        {
+            if (context == null)
+            {
+                throw new ArgumentNullException(nameof(context));
+            }
+            this.context = context;
+            context.ChangeTracker.DetectChanges();
+
+            var objectContext = ((IObjectContextAdapter)context).ObjectContext;
+            var stateEntries = objectContext.ObjectStateManager
+                .GetObjectStateEntries(EntityState.Added | EntityState.Modified | EntityState.Deleted)
+                .Where(e => !e.IsRelationship && e.Entity != null)
+                .ToList();
+
+            foreach (var stateEntry in stateEntries)
+            {
+                if (stateEntry.Entity is AuditEntry || stateEntry.Entity is AuditEntryProperty)
+                {
+                    continue;
+                }
+
+                var factory = Configuration?.AuditEntryFactory;
+                AuditEntry entry = factory != null
+                    ? factory(new AuditEntryFactoryArgs(context, stateEntry))
+                    : null;
+                if (entry == null)
+                {
+                    entry = new AuditEntry();
+                }
+                if (entry.Properties == null)
+                {
+                    entry.Properties = new List<AuditEntryProperty>();
+                }
+
+                AuditEntryState state = stateEntry.State == EntityState.Added ? AuditEntryState.Added
+                    : stateEntry.State == EntityState.Deleted ? AuditEntryState.Deleted
+                    : AuditEntryState.Modified;
+
+                entry.EntitySetName = stateEntry.EntitySet.Name;
+                entry.EntityTypeName = ObjectContext.GetObjectType(stateEntry.Entity.GetType()).Name;
+                entry.State = state;
+                entry.StateName = state.ToString();
+                entry.CreatedBy = CreatedBy;
+                entry.CreatedDate = DateTime.Now;
+
+                switch (state)
+                {
+                    case AuditEntryState.Added:
+                        AddValues(entry, null, stateEntry.CurrentValues, false);
+                        added.Add(new KeyValuePair<AuditEntry, object>(entry, stateEntry.Entity));
+                        break;
+                    case AuditEntryState.Deleted:
+                        AddValues(entry, null, stateEntry.OriginalValues, true);
+                        break;
+                    default:
+                        AddModifiedValues(entry, stateEntry);
+                        break;
+                }
+
+                Entries.Add(entry);
+            }
+        }
+
+        /// <summary>
+        /// Refreshes the new values of added entities from what the save left in them, such as
+        /// keys the database generated.
+        /// </summary>
+        public void PostSaveChanges()
+        {
+            if (context == null)
+            {
+                return;
+            }
+            var stateManager = ((IObjectContextAdapter)context).ObjectContext.ObjectStateManager;
+            foreach (var pair in added)
+            {
+                if (!stateManager.TryGetObjectStateEntry(pair.Value, out ObjectStateEntry stateEntry)
+                    || stateEntry.State == EntityState.Detached || stateEntry.State == EntityState.Deleted)
+                {
+                    continue;
+                }
+                var values = new List<AuditEntryProperty>();
+                var fresh = new AuditEntry { Properties = values };
+                AddValues(fresh, null, stateEntry.CurrentValues, false);
+                foreach (var value in values)
+                {
+                    var existing = pair.Key.Properties.FirstOrDefault(p => p.PropertyName == value.PropertyName);
+                    if (existing != null)
+                    {
+                        existing.NewValue = value.NewValue;
+                    }
+                    else
+                    {
+                        value.Parent = pair.Key;
+                        pair.Key.Properties.Add(value);
+                    }
+                }
+            }
+            added.Clear();
+        }
+
+        private static void AddValues(AuditEntry entry, string prefix, DbDataRecord record, bool asOld)
+        {
+            for (int i = 0; i < record.FieldCount; i++)
+            {
+                string name = prefix == null ? record.GetName(i) : prefix + "." + record.GetName(i);
+                object value = record.GetValue(i);
+                if (value is DbDataRecord complex)
+                {
+                    AddValues(entry, name, complex, asOld);
+                    continue;
+                }
+                string text = Format(value);
+                entry.Properties.Add(new AuditEntryProperty
+                {
+                    Parent = entry,
+                    PropertyName = name,
+                    OldValue = asOld ? text : null,
+                    NewValue = asOld ? null : text,
+                });
+            }
+        }
+
+        private static void AddModifiedValues(AuditEntry entry, ObjectStateEntry stateEntry)
+        {
+            var modified = new HashSet<string>(stateEntry.GetModifiedProperties());
+            CurrentValueRecord current = stateEntry.CurrentValues;
+            DbDataRecord original = stateEntry.OriginalValues;
+            for (int i = 0; i < current.FieldCount; i++)
+            {
+                string name = current.GetName(i);
+                if (!modified.Contains(name))
+                {
+                    continue;
+                }
+                object newValue = current.GetValue(i);
+                object oldValue = original.GetValue(original.GetOrdinal(name));
+                if (newValue is DbDataRecord newComplex)
+                {
+                    AddComplexChanges(entry, name, oldValue as DbDataRecord, newComplex);
+                    continue;
+                }
+                entry.Properties.Add(new AuditEntryProperty
+                {
+                    Parent = entry,
+                    PropertyName = name,
+                    OldValue = Format(oldValue),
+                    NewValue = Format(newValue),
+                });
+            }
+        }
+
+        private static void AddComplexChanges(AuditEntry entry, string prefix, DbDataRecord oldRecord, DbDataRecord newRecord)
+        {
+            for (int i = 0; i < newRecord.FieldCount; i++)
+            {
+                string name = prefix + "." + newRecord.GetName(i);
+                object newValue = newRecord.GetValue(i);
+                object oldValue = oldRecord == null ? null : oldRecord.GetValue(i);
+                if (newValue is DbDataRecord nested)
+                {
+                    AddComplexChanges(entry, name, oldValue as DbDataRecord, nested);
+                    continue;
+                }
+                string oldText = Format(oldValue);
+                string newText = Format(newValue);
+                if (oldText == newText)
+                {
+                    continue;
+                }
+                entry.Properties.Add(new AuditEntryProperty
+                {
+                    Parent = entry,
+                    PropertyName = name,
+                    OldValue = oldText,
+                    NewValue = newText,
+                });
+            }
+        }
+
+        private static string Format(object value)
+        {
+            if (value == null || value is DBNull)
+            {
+                return null;
+            }
+            if (value is byte[] bytes)
+            {
+                return Convert.ToBase64String(bytes);
+            }
+            return Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+    }
+}
