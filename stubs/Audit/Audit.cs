@@ -127,11 +127,11 @@ namespace Z.EntityFramework.Plus
                 switch (state)
                 {
                     case AuditEntryState.Added:
-                        AddValues(entry, null, stateEntry.CurrentValues, false);
+                        AddValues(entry, stateEntry.CurrentValues, false);
                         added.Add(new KeyValuePair<AuditEntry, object>(entry, stateEntry.Entity));
                         break;
                     case AuditEntryState.Deleted:
-                        AddValues(entry, null, stateEntry.OriginalValues, true);
+                        AddValues(entry, stateEntry.OriginalValues, true);
                         break;
                     default:
                         AddModifiedValues(entry, stateEntry);
@@ -160,42 +160,24 @@ namespace Z.EntityFramework.Plus
                 {
                     continue;
                 }
-                var values = new List<AuditEntryProperty>();
-                var fresh = new AuditEntry { Properties = values };
-                AddValues(fresh, null, stateEntry.CurrentValues, false);
-                foreach (var value in values)
+                CurrentValueRecord values = stateEntry.CurrentValues;
+                foreach (var property in pair.Key.Properties)
                 {
-                    var existing = pair.Key.Properties.FirstOrDefault(p => p.PropertyName == value.PropertyName);
-                    if (existing != null)
-                    {
-                        existing.NewValue = value.NewValue;
-                    }
-                    else
-                    {
-                        value.Parent = pair.Key;
-                        pair.Key.Properties.Add(value);
-                    }
+                    property.NewValue = Format(values.GetValue(values.GetOrdinal(property.PropertyName)));
                 }
             }
             added.Clear();
         }
 
-        private static void AddValues(AuditEntry entry, string prefix, DbDataRecord record, bool asOld)
+        private static void AddValues(AuditEntry entry, DbDataRecord record, bool asOld)
         {
             for (int i = 0; i < record.FieldCount; i++)
             {
-                string name = prefix == null ? record.GetName(i) : prefix + "." + record.GetName(i);
-                object value = record.GetValue(i);
-                if (value is DbDataRecord complex)
-                {
-                    AddValues(entry, name, complex, asOld);
-                    continue;
-                }
-                string text = Format(value);
+                string text = Format(record.GetValue(i));
                 entry.Properties.Add(new AuditEntryProperty
                 {
                     Parent = entry,
-                    PropertyName = name,
+                    PropertyName = record.GetName(i),
                     OldValue = asOld ? text : null,
                     NewValue = asOld ? null : text,
                 });
@@ -204,57 +186,16 @@ namespace Z.EntityFramework.Plus
 
         private static void AddModifiedValues(AuditEntry entry, ObjectStateEntry stateEntry)
         {
-            var modified = new HashSet<string>(stateEntry.GetModifiedProperties());
-            CurrentValueRecord current = stateEntry.CurrentValues;
             DbDataRecord original = stateEntry.OriginalValues;
-            for (int i = 0; i < current.FieldCount; i++)
+            CurrentValueRecord current = stateEntry.CurrentValues;
+            foreach (string name in stateEntry.GetModifiedProperties())
             {
-                string name = current.GetName(i);
-                if (!modified.Contains(name))
-                {
-                    continue;
-                }
-                object newValue = current.GetValue(i);
-                object oldValue = original.GetValue(original.GetOrdinal(name));
-                if (newValue is DbDataRecord newComplex)
-                {
-                    AddComplexChanges(entry, name, oldValue as DbDataRecord, newComplex);
-                    continue;
-                }
                 entry.Properties.Add(new AuditEntryProperty
                 {
                     Parent = entry,
                     PropertyName = name,
-                    OldValue = Format(oldValue),
-                    NewValue = Format(newValue),
-                });
-            }
-        }
-
-        private static void AddComplexChanges(AuditEntry entry, string prefix, DbDataRecord oldRecord, DbDataRecord newRecord)
-        {
-            for (int i = 0; i < newRecord.FieldCount; i++)
-            {
-                string name = prefix + "." + newRecord.GetName(i);
-                object newValue = newRecord.GetValue(i);
-                object oldValue = oldRecord == null ? null : oldRecord.GetValue(i);
-                if (newValue is DbDataRecord nested)
-                {
-                    AddComplexChanges(entry, name, oldValue as DbDataRecord, nested);
-                    continue;
-                }
-                string oldText = Format(oldValue);
-                string newText = Format(newValue);
-                if (oldText == newText)
-                {
-                    continue;
-                }
-                entry.Properties.Add(new AuditEntryProperty
-                {
-                    Parent = entry,
-                    PropertyName = name,
-                    OldValue = oldText,
-                    NewValue = newText,
+                    OldValue = Format(original.GetValue(original.GetOrdinal(name))),
+                    NewValue = Format(current.GetValue(current.GetOrdinal(name))),
                 });
             }
         }
