@@ -44,7 +44,6 @@ namespace SqlServerStandIn
             {
                 case CreateTableOperation o: Generate(o); break;
                 case DropTableOperation o: Add($"DROP TABLE {Quote(o.Name)}"); break;
-                case RenameTableOperation o: Add($"ALTER TABLE {Quote(o.Name)} RENAME TO {Quote(o.NewName)}"); break;
                 case AddColumnOperation o: Generate(o); break;
                 case DropColumnOperation o: Generate(o); break;
                 case RenameColumnOperation o: Add($"ALTER TABLE {Quote(o.Table)} RENAME COLUMN {Quote(o.Name)} TO {Quote(o.NewName)}"); break;
@@ -53,8 +52,6 @@ namespace SqlServerStandIn
                 case DropForeignKeyOperation _: break;    // nor drop one
                 case CreateIndexOperation o: Add(CreateIndex(o.Table, o.Name, o.IsUnique, o.Columns)); break;
                 case DropIndexOperation o: Add($"DROP INDEX IF EXISTS {Quote(IndexName(o.Table, o.Name))}"); break;
-                case AddPrimaryKeyOperation o: Add(CreateIndex(o.Table, o.Name, true, o.Columns)); break;
-                case DropPrimaryKeyOperation o: Add($"DROP INDEX IF EXISTS {Quote(IndexName(o.Table, o.Name))}"); break;
                 case HistoryOperation o: Generate(o); break;
                 case SqlOperation o: Skipped("Sql() statement (T-SQL for SQL Server)", FirstLine(o.Sql)); break;
                 default: Skipped(operation.GetType().Name, null); break;
