@@ -19,7 +19,7 @@ namespace DataAccess.Migrations
                         Token = c.String(),
                         UniqueID = c.Int(),
                         EnteredOn = c.DateTime(nullable: false),
-                        ExitedOn = c.Int(nullable: false),
+                        ExitedOn = c.DateTime(nullable: false),
                     })
                 .PrimaryKey(t => t.ID);
             

@@ -10,6 +10,6 @@ namespace Models.System
         public string Token { get; set; }
         public int? UniqueID { get; set; }
         public DateTime EnteredOn { get; set; }
-        public int ExitedOn { get; set; }
+        public DateTime ExitedOn { get; set; }
     }
 }
