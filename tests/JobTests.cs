@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using CachingLayer;
@@ -130,8 +131,14 @@ namespace Backend.Tests
                 Assert.True(data.Site.Delete(site));
                 Assert.True(data.Site.Delete(other));
             }
+            var exit = new DateTime(2026, 1, 2, 3, 4, 5);
             using (var data = NewData())
+                Assert.NotNull(data.KioskInteraction.Add(new KioskInteraction { Controller = "Repo", EnteredOn = exit.AddMinutes(-5), ExitedOn = exit }));
+            using (var data = NewData())
+            {
                 Assert.Empty(data.Site.Find(s => s.Name.StartsWith("Repo")));
+                Assert.Equal(exit, data.KioskInteraction.First(k => k.Controller == "Repo").ExitedOn);
+            }
         }
 
         [Fact]
@@ -189,6 +196,29 @@ namespace Backend.Tests
                 {
                     Assert.Equal("Updated", data.Tier.GetAll().Single(t => t.ID == tierId).Name);
                     Assert.Equal("Updated", data.Tier.Get(tierId).Name);
+                }
+
+                // AddRange drops the cached list, SoftDelete and DeleteRange the list and the record.
+                var range = new List<Tier> { new Tier { UID = Guid.NewGuid(), Name = "Range" } };
+                using (var data = NewData())
+                    Assert.True(data.Tier.AddRange(range));
+                using (var data = NewData())
+                {
+                    Assert.Contains(data.Tier.GetAll(), t => t.ID == range[0].ID);
+                    data.Tier.Get(range[0].ID);
+                }
+                using (var data = NewData())
+                    Assert.True(data.Tier.SoftDelete(new Tier { ID = range[0].ID, UID = range[0].UID, Name = "Range soft" }, t => true));
+                using (var data = NewData())
+                {
+                    Assert.Equal("Range soft", data.Tier.Get(range[0].ID).Name);
+                    Assert.Equal("Range soft", data.Tier.GetAll().Single(t => t.ID == range[0].ID).Name);
+                    Assert.True(data.Tier.DeleteRange(data.Tier.Find(t => t.ID == range[0].ID).ToList()));
+                }
+                using (var data = NewData())
+                {
+                    Assert.Null(data.Tier.Get(range[0].ID));
+                    Assert.DoesNotContain(data.Tier.GetAll(), t => t.ID == range[0].ID);
                 }
             }
             finally

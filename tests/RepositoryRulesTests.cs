@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Models.System;
@@ -32,14 +33,35 @@ namespace Backend.Tests
         public void BulkInserts_SaveInBatches_AndABatchCountOfZeroAnswersFalse()
         {
             using (var data = NewData())
-                Assert.True(data.Site.BulkInsert(new List<Site> { NewSite("Bulk"), NewSite("Bulk"), NewSite("Bulk") }, 2));
-            using (var data = NewData())
             {
-                Assert.Equal(3, data.Site.Find(s => s.Name == "Bulk").Count());
-                Assert.False(data.Site.BulkInsert(new List<Site> { NewSite("Bulk zero") }, 0));
+                Assert.True(data.Site.BulkInsert(new List<Site> { NewSite("Bulk"), NewSite("Bulk"), NewSite("Bulk") }, 2));
+                var site = data.Site.First(s => s.Name == "Bulk");
+                site.Name = "Bulk edited";
+                Assert.True(data.Site.Update(site));
             }
             using (var data = NewData())
+            {
+                Assert.Equal(2, data.Site.Find(s => s.Name == "Bulk").Count());
+                Assert.Single(data.Site.Find(s => s.Name == "Bulk edited"));
+                Assert.False(data.Site.BulkInsert(new List<Site> { NewSite("Bulk zero") }, 0));
+                Assert.NotNull(data.Site.Add(NewSite("After bulk zero")));
+            }
+            using (var data = NewData())
+            {
+                Assert.Empty(data.Site.Find(s => s.Name == "Bulk zero"));
                 Assert.False(data.Site.BulkInsertOrUpdate(new List<Site> { NewSite("Bulk zero") }, 0));
+            }
+        }
+
+        [Fact]
+        public void FailedAdds_AreNotRetriedByLaterSaves()
+        {
+            using (var data = NewData())
+            {
+                Assert.Null(data.Tier.Add(new Tier { UID = Guid.NewGuid(), Description = "Unnamed" }));
+                Assert.False(data.Tier.AddRange(new List<Tier> { new Tier { UID = Guid.NewGuid(), Description = "Unnamed" } }));
+                Assert.NotNull(data.Tier.Add(new Tier { UID = Guid.NewGuid(), Name = "Named" }));
+            }
         }
 
         [Fact]
@@ -68,7 +90,8 @@ namespace Backend.Tests
             {
                 var stored = data.Site.Find(s => s.Name.StartsWith("Range")).ToList();
                 Assert.Equal(new[] { "Range", "Range soft" }, stored.Select(s => s.Name).OrderBy(n => n).ToArray());
-                data.Site.DeleteRange(stored);
+                Assert.True(data.Site.DeleteRange(stored));
+                Assert.False(data.Site.DeleteRange(new List<Site> { NewSite("Range never stored") }));
             }
             using (var data = NewData())
                 Assert.Empty(data.Site.Find(s => s.Name.StartsWith("Range")));

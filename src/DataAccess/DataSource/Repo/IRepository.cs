@@ -25,7 +25,7 @@ namespace DataAccess.DataSource.Repo
         bool BulkInsert(List<TEntity> entities, int batchCount);
         bool Update(TEntity entity, bool bAudit = true);
         bool Delete(TEntity entity, bool bAudit = true);
-        void DeleteRange(List<TEntity> entities, bool bAudit = true);
+        bool DeleteRange(List<TEntity> entities, bool bAudit = true);
         /// <summary>
         /// The predicate is passed alongside the entity to pick the records that are marked
         /// deleted.

@@ -145,7 +145,7 @@ namespace DataAccess.DataSource.Repo {
 
       /// <summary>
       /// The entity is attached before the try block, so an exception thrown by Add itself reaches
-      /// the caller. A failed save leaves the entity attached to the context.
+      /// the caller. A failed save detaches the entity, so later saves on the context don't retry it.
       /// </summary>
       public TEntity Add( TEntity entity , bool bAudit = true) {
              this.Context.Set<TEntity>().Add( entity );
@@ -163,6 +163,7 @@ namespace DataAccess.DataSource.Repo {
                   }
                 return entity;
              } catch ( Exception e ) {
+                this.Context.Entry(entity).State = EntityState.Detached;
                 dblog.Error("[SYSTEM-DATA-LAYER] Add --> Entity : " + typeof(TEntity).Name, e);
              }
          return null;
@@ -184,6 +185,7 @@ namespace DataAccess.DataSource.Repo {
                 }
                 return entity ;
              } catch ( Exception e ) {
+                this.Context.Entry(entity).State = EntityState.Detached;
                 dblog.Error("[SYSTEM-DATA-LAYER] AddOrUpdate --> Entity : " + typeof(TEntity).Name, e);
              }
 
@@ -193,15 +195,18 @@ namespace DataAccess.DataSource.Repo {
 
 
       /// <summary>
-      /// The cache is not touched here, so a cached list of an allowed type stays stale after a
-      /// range insert.
+      /// After the save, the cached list of an allowed type is dropped because it lacks the new rows.
+      /// A failed save detaches the entities.
       /// </summary>
       public bool AddRange( List< TEntity > entities , bool bAudit = true) {
              this.Context.Set< TEntity >().AddRange(entities );
              try {
                 this.Context.SaveChanges();
+                if (CachEnabledForType<TEntity>())
+                    SingletonCacheInstance.CacheInstance.RemoveRecord(m_cacheKey);
                 return true;
              } catch ( Exception e ) {
+                entities.ForEach(entity => this.Context.Entry(entity).State = EntityState.Detached);
                 dblog.Error("[SYSTEM-DATA-LAYER] AddRange --> Entity : " + typeof(TEntity).Name, e);
                 return false;
              }
@@ -210,8 +215,8 @@ namespace DataAccess.DataSource.Repo {
 
 
       /// <summary>
-      /// Change detection is switched off on the shared context and never switched back on, so
-      /// later operations on this context inherit that setting. Saves happen whenever i is a
+      /// Change detection is switched off on the shared context for the inserts and back on when
+      /// they end, and entities left unsaved by a failure are detached. Saves happen whenever i is a
       /// multiple of batchCount, including i = 0, so the first entity is saved alone. For example,
       /// with a batchCount of 100, saves run at 0, 100, 200 and then once at the end. A batchCount
       /// of 0 causes a divide-by-zero, which is caught and returned as false. Rows saved before a
@@ -229,16 +234,19 @@ namespace DataAccess.DataSource.Repo {
              this.Context.SaveChanges();
              return true ;
          } catch ( Exception e ) {
+             entities.ForEach(entity => { if (this.Context.Entry(entity).State == EntityState.Added) this.Context.Entry(entity).State = EntityState.Detached; });
              dblog.Error("[SYSTEM-DATA-LAYER] Failed to Complete Or Add Record to BulkInsert" , e );
              return false ;
+         } finally {
+             this.Context.Configuration.AutoDetectChangesEnabled = true ;
          }
       }
 
 
 
       /// <summary>
-      /// Same batching rule as BulkInsert, but using AddOrUpdate on each entity. The cache is not
-      /// updated by either bulk method.
+      /// Same batching rule and change detection as BulkInsert, but using AddOrUpdate on each
+      /// entity. The cache is not updated by either bulk method.
       /// </summary>
       public bool BulkInsertOrUpdate( List<TEntity> entities, int batchCount ) {
          try {
@@ -252,8 +260,11 @@ namespace DataAccess.DataSource.Repo {
              this.Context.SaveChanges();
              return true ;
          } catch ( Exception e ) {
+             entities.ForEach(entity => { if (this.Context.Entry(entity).State == EntityState.Added) this.Context.Entry(entity).State = EntityState.Detached; });
              dblog.Error("[SYSTEM-DATA-LAYER] Failed to Complete Or Add Record to BulkInsert" , e );
              return false ;
+         } finally {
+             this.Context.Configuration.AutoDetectChangesEnabled = true ;
          }      
       }
 
@@ -285,16 +296,22 @@ namespace DataAccess.DataSource.Repo {
         }
 
       /// <summary>
-      /// Errors are logged and swallowed, and there is no return value, so a failed range delete is
-      /// invisible to the caller.
+      /// As in Delete, the cache entries of an allowed type are removed before the save. Errors are
+      /// logged and answered with false.
       /// </summary>
-      public void DeleteRange( List<TEntity> entities , bool bAudit = true) {
+      public bool DeleteRange( List<TEntity> entities , bool bAudit = true) {
              try {
+                 if( CachEnabledForType<TEntity>()) {
+                    SingletonCacheInstance.CacheInstance.RemoveRecord(m_cacheKey);
+                    entities.ForEach(entity => SingletonCacheInstance.CacheInstance.RemoveRecord(m_cacheKey + "-" + GetPropValue(entity, "ID").ToString()));
+                 }
                  this.Context.Set<TEntity>().RemoveRange(entities);
                  this.Context.SaveChanges();
+                 return true;
              } catch ( Exception e ) {
                 dblog.Error("[SYSTEM-DATA-LAYER] DeleteRange --> Entity : " + typeof(TEntity).Name, e);
              }
+             return false;
       }
 
       public bool Update( TEntity entity , bool bAudit = true ) {
@@ -319,12 +336,17 @@ namespace DataAccess.DataSource.Repo {
 
         /// <summary>
         /// The predicate and bAudit are not used. The entity is marked Modified as a whole, so
-        /// every column is written from its current values.
+        /// every column is written from its current values. As in Update, the cached list and the
+        /// record's entry of an allowed type are dropped.
         /// </summary>
         public bool SoftDelete(TEntity entity, System.Func<TEntity, bool> predicate , bool bAudit = true) {
             try {
                 Context.Entry<TEntity>(entity).State = EntityState.Modified;
                 Context.SaveChanges();
+                if (CachEnabledForType<TEntity>()) {
+                    SingletonCacheInstance.CacheInstance.RemoveRecord(m_cacheKey);
+                    SingletonCacheInstance.CacheInstance.RemoveRecord(m_cacheKey + "-" + GetPropValue(entity, "ID").ToString());
+                }
                 return true;
             } catch ( Exception e ) {
                 dblog.Error("[SYSTEM-DATA-LAYER] SoftDelete --> Entity : " + typeof(TEntity).Name , e );
