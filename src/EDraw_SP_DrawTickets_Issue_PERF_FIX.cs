@@ -54,7 +54,7 @@ namespace DataAccess.Migrations
                                             @UID
                                             ,@PromotionItemID
                                             ,@EntryDetailTxID
-                                            ,GETDATE()--[DateIssued]
+                                            ,@IssueDateTime--[DateIssued]
                                             ,@StartTicketNumber--[StartTicketNumber]
                                             ,@EndTicketNumber--[EndTicketNumber]
                                             ,@NumberOfTickets--[TicketCount]

@@ -10,7 +10,8 @@ namespace DataAccess.Migrations
         {
             StringBuilder sbGetTicketNumbers = new StringBuilder();
 
-            // Lists each number in one ticket row's range through a recursive CTE, formatted as
+            // Lists each number in one ticket row's range through a recursive CTE with no recursion
+            // limit (MAXRECURSION 0 needs the multi-statement form), formatted as
             // the item ID padded to 4 digits plus the number padded to 6. For example, item 12 and
             // number 345 give 0012000345. STR gives asterisks for a value wider than its field. A
             // cancelled or unknown ID yields one NULL row.
@@ -19,19 +20,20 @@ namespace DataAccess.Migrations
                                 	  @ID int
                                 )
                                 RETURNS 
-                                	TABLE 
+                                	@tickets TABLE (tn varchar(10))
                                 AS
-                                RETURN 
-                                (	
+                                BEGIN
                                 	with t as (select (select StartTicketNumber from ElectronicDrawTicket where ID=@ID AND ElectronicDrawTicket.Cancelled = 0) x
                                 	union all 
                                 	select x + 1
                                 	from t
                                 	where x < (select EndTicketNumber from ElectronicDrawTicket where ID=@ID AND ElectronicDrawTicket.Cancelled = 0))
                                 	
-                                	select (REPLACE(STR((select PromotionItemID from ElectronicDrawTicket where ID=@ID), 4, 0), ' ', '0') + REPLACE(STR(x, 6, 0), ' ', '0')) tn
+                                	insert into @tickets select (REPLACE(STR((select PromotionItemID from ElectronicDrawTicket where ID=@ID), 4, 0), ' ', '0') + REPLACE(STR(x, 6, 0), ' ', '0')) tn
                                 	from t
-                                )");
+                                	option (maxrecursion 0)
+                                	RETURN
+                                END");
             Sql(sbGetTicketNumbers.ToString());
 
 

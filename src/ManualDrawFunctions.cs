@@ -10,27 +10,29 @@ namespace DataAccess.Migrations
             StringBuilder sb1 = new StringBuilder();
 
             // The recursive CTE yields one row for each number from StartTicketNumber to
-            // EndTicketNumber. Each ticket is the item ID padded to 4 digits followed by the
-            // number padded to 6, so item 12, number 345 gives "0012000345".
+            // EndTicketNumber, with no recursion limit however wide the range. Each ticket is the
+            // item ID padded to 4 digits followed by the number padded to 6, so item 12, number 345
+            // gives "0012000345".
             sb1.Append(
                 @"CREATE FUNCTION [dbo].[fn_ManualDraw_GetTransactionTickets]
                                 (
                                 	  @ID int
                                 )
                                 RETURNS 
-                                	TABLE 
+                                	@tickets TABLE (tn varchar(10))
                                 AS
-                                RETURN 
-                                (	
+                                BEGIN
                                 	with t as (select (select StartTicketNumber from ManualDrawTicket where ID=@ID AND ManualDrawTicket.Cancelled = 0) x
                                 	union all 
                                 	select x + 1
                                 	from t
                                 	where x < (select EndTicketNumber from ManualDrawTicket where ID=@ID AND ManualDrawTicket.Cancelled = 0))
                                 	
-                                	select (REPLACE(STR((select PromotionItemID from ManualDrawTicket where ID=@ID), 4, 0), ' ', '0') + REPLACE(STR(x, 6, 0), ' ', '0')) tn
+                                	insert into @tickets select (REPLACE(STR((select PromotionItemID from ManualDrawTicket where ID=@ID), 4, 0), ' ', '0') + REPLACE(STR(x, 6, 0), ' ', '0')) tn
                                 	from t
-                                )");
+                                	option (maxrecursion 0)
+                                	RETURN
+                                END");
             // This must exist before fn_ManualDraw_GetTickets is created, because that function
             // calls it.
             Sql(sb1.ToString());
