@@ -7,6 +7,7 @@ using Models.System;
 using Models.System.Enumerations;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 
 namespace DataAccess.Context
@@ -20,8 +21,9 @@ namespace DataAccess.Context
         public static void RunSeedData(DbContext context)
         {
             // This role manager uses its own context, not the one passed in, so it only sees roles
-            // that were already saved.
-            var rolestore = new RoleStore<IdentityRole>(new DbContext());
+            // that were already saved, and is disposed with it when the seed ends.
+            using var roleContext = new DbContext();
+            var rolestore = new RoleStore<IdentityRole>(roleContext);
             var rolemanager = new RoleManager<IdentityRole>(rolestore);
 
             List<string> features = new List<string>(){
@@ -188,7 +190,8 @@ namespace DataAccess.Context
                     var roles = rolemanager.Roles.ToList();
                     
 
-                    var password = "Pass@123";
+                    // The administrator's first password is the host's appSettings value "AdminPassword".
+                    var password = ConfigurationManager.AppSettings["AdminPassword"];
                     var userManager = new UserManager<ApplicationUser>(new UserStore<ApplicationUser>(context));
 
 

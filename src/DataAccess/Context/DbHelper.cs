@@ -12,7 +12,7 @@ namespace DataAccess.Context
         public static void CreateAndUpdateDB()
         {
             // Database initializer
-            var context = new DbContext();
+            using var context = new DbContext();
 
             var migrator = new Incenti5DbMigrator();
 
