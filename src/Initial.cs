@@ -40,31 +40,30 @@ namespace DataAccess.Migrations
         
         /// <summary>
         /// Creates every table that Down drops, principal tables first, with the keys, foreign keys
-        /// and indexes that Down drops. The helpers in cz and TableColumns build the columns of
-        /// the tables whose shapes they fit.
+        /// and indexes that Down drops. The helpers in TableColumns build the columns of
+        /// the tables they are named after.
         /// </summary>
         public override void Up()
         {
-            var columns = new cz();
-            var tableColumns = new TableColumns();
+            var columns = new TableColumns();
             CreateTable(
                 "dbo.Tier",
-                columns.aix)
+                columns.TierColumns)
                 .PrimaryKey(t => t.ID);
 
             CreateTable(
                 "dbo.PointsType",
-                columns.ajk)
+                columns.PointsTypeColumns)
                 .PrimaryKey(t => t.ID);
 
             CreateTable(
                 "dbo.AuditEntries",
-                columns.aiy)
+                columns.AuditEntryColumns)
                 .PrimaryKey(t => t.AuditEntryID);
 
             CreateTable(
                 "dbo.AuditEntryProperties",
-                columns.aiz)
+                columns.AuditEntryPropertyColumns)
                 .PrimaryKey(t => t.AuditEntryPropertyID)
                 .ForeignKey("dbo.AuditEntries", t => t.AuditEntryID, cascadeDelete: true)
                 .Index(t => t.AuditEntryID);
@@ -115,14 +114,14 @@ namespace DataAccess.Migrations
 
             CreateTable(
                 "dbo.DiceAPrizeConfig",
-                columns.aja)
+                columns.DiceAPrizeConfigColumns)
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
                 .Index(t => t.PromotionItemID);
 
             CreateTable(
                 "dbo.DiceAPrizePrize",
-                columns.ajb)
+                columns.DiceAPrizePrizeColumns)
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.DiceAPrizeConfig", t => t.DiceAPrizeConfig_ID)
                 .Index(t => t.DiceAPrizeConfig_ID);
@@ -158,7 +157,7 @@ namespace DataAccess.Migrations
 
             CreateTable(
                 "dbo.VoucherTicket",
-                columns.ajc)
+                columns.VoucherTicketColumns)
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
                 .ForeignKey("dbo.EntryDetailTx", t => t.EntryDetailTxID, cascadeDelete: true)
@@ -167,35 +166,35 @@ namespace DataAccess.Migrations
 
             CreateTable(
                 "dbo.ElectronicDrawConfig",
-                columns.ajd)
+                columns.ElectronicDrawConfigColumns)
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
                 .Index(t => t.PromotionItemID);
 
             CreateTable(
                 "dbo.ElectronicDrawGroup",
-                columns.aje)
+                columns.ElectronicDrawGroupColumns)
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.ElectronicDrawConfig", t => t.ElectronicDrawConfigID, cascadeDelete: true)
                 .Index(t => t.ElectronicDrawConfigID);
 
             CreateTable(
                 "dbo.ElectronicDrawPrize",
-                columns.ajf)
+                columns.ElectronicDrawPrizeColumns)
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.ElectronicDrawGroup", t => t.ElectronicDrawGroupID, cascadeDelete: true)
                 .Index(t => t.ElectronicDrawGroupID);
 
             CreateTable(
                 "dbo.FreeCriteriaHeader",
-                columns.ajg)
+                columns.FreeCriteriaHeaderColumns)
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
                 .Index(t => t.PromotionItemID);
 
             CreateTable(
                 "dbo.PointsCriteriaHeader",
-                columns.ajm)
+                columns.PointsCriteriaHeaderColumns)
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
                 .ForeignKey("dbo.PointsType", t => t.PointsTypeID, cascadeDelete: true)
@@ -216,7 +215,7 @@ namespace DataAccess.Migrations
 
             CreateTable(
                 "dbo.PointsCriteriaDetail",
-                columns.ajh)
+                columns.PointsCriteriaDetailColumns)
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.PointsCriteriaHeader", t => t.PointsCriteriaHeaderID, cascadeDelete: true)
                 .ForeignKey("dbo.Tier", t => t.TierID)
@@ -227,22 +226,22 @@ namespace DataAccess.Migrations
 
             CreateTable(
                 "dbo.Area",
-                columns.aji)
+                columns.AreaColumns)
                 .PrimaryKey(t => t.ID);
 
             CreateTable(
                 "dbo.Playlist",
-                columns.ajj)
+                columns.PlaylistColumns)
                 .PrimaryKey(t => t.ID);
 
             CreateTable(
                 "dbo.RegisteredPrinter",
-                columns.ajl)
+                columns.RegisteredPrinterColumns)
                 .PrimaryKey(t => t.ID);
 
             CreateTable(
                 "dbo.PurchaseCriteriaHeader",
-                columns.ajv)
+                columns.PurchaseCriteriaHeaderColumns)
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
                 .ForeignKey("dbo.PointsType", t => t.PointsTypeID, cascadeDelete: true)
@@ -251,7 +250,7 @@ namespace DataAccess.Migrations
 
             CreateTable(
                 "dbo.PurchaseCriteriaDetail",
-                columns.ajn)
+                columns.PurchaseCriteriaDetailColumns)
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.PurchaseCriteriaHeader", t => t.PurchaseCriteriaHeaderID, cascadeDelete: true)
                 .ForeignKey("dbo.Tier", t => t.TierID)
@@ -262,33 +261,33 @@ namespace DataAccess.Migrations
 
             CreateTable(
                 "dbo.SystemFolder",
-                columns.ajo)
+                columns.SystemFolderColumns)
                 .PrimaryKey(t => t.ID);
 
             CreateTable(
                 "dbo.PromotionItemMedia",
-                columns.ajp)
+                columns.PromotionItemMediaColumns)
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
                 .Index(t => t.PromotionItemID);
 
             CreateTable(
                 "dbo.PromotionItemDetail",
-                columns.ajq)
+                columns.PromotionItemDetailColumns)
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
                 .Index(t => t.PromotionItemID);
 
             CreateTable(
                 "dbo.Kiosk",
-                tableColumns.ShortNameEntryColumns)
+                columns.KioskColumns)
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.Area", t => t.Area_ID)
                 .Index(t => t.Area_ID);
 
             CreateTable(
                 "dbo.KioskAssignedPlaylist",
-                columns.ajr)
+                columns.KioskAssignedPlaylistColumns)
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.Kiosk", t => t.KioskID, cascadeDelete: true)
                 .ForeignKey("dbo.Playlist", t => t.PlaylistID, cascadeDelete: true)
@@ -309,7 +308,7 @@ namespace DataAccess.Migrations
 
             CreateTable(
                 "dbo.VisitsCriteriaDetail",
-                columns.ajs)
+                columns.VisitsCriteriaDetailColumns)
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.VisitsCriteriaHeaders", t => t.VisitsCriteriaHeaderID, cascadeDelete: true)
                 .ForeignKey("dbo.Tier", t => t.TierID)
@@ -320,49 +319,49 @@ namespace DataAccess.Migrations
 
             CreateTable(
                 "dbo.PromotionItemPeriod",
-                columns.ajt)
+                columns.PromotionItemPeriodColumns)
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
                 .Index(t => t.PromotionItemID);
 
             CreateTable(
                 "dbo.PromotionItemPrize",
-                columns.aju)
+                columns.PromotionItemPrizeColumns)
                 .PrimaryKey(t => t.ID)
                 .ForeignKey("dbo.PromotionItem", t => t.PromotionItemID, cascadeDelete: true)
                 .Index(t => t.PromotionItemID);
 
             CreateTable(
                 "dbo.ElectronicDrawWinner",
-                tableColumns.LinkEntryColumns)
+                columns.ElectronicDrawWinnerColumns)
                 .PrimaryKey(t => t.ID);
 
             CreateTable(
                 "dbo.PayFastTx",
-                tableColumns.AmountRecordColumns)
+                columns.PayFastTxColumns)
                 .PrimaryKey(t => t.ID);
 
             CreateTable(
                 "dbo.Package",
-                tableColumns.CodedEntryColumns)
+                columns.PackageColumns)
                 .PrimaryKey(t => t.ID);
 
             CreateTable(
                 "dbo.IdentityUsers",
-                tableColumns.UserColumns)
+                columns.UserColumns)
                 .PrimaryKey(t => t.Id)
                 .Index(t => t.UserName, unique: true, name: "UserNameIndex");
 
             CreateTable(
                 "dbo.AspNetUserClaims",
-                tableColumns.UserClaimColumns)
+                columns.UserClaimColumns)
                 .PrimaryKey(t => t.Id)
                 .ForeignKey("dbo.IdentityUsers", t => t.IdentityUser_Id)
                 .Index(t => t.IdentityUser_Id);
 
             CreateTable(
                 "dbo.AspNetUserLogins",
-                tableColumns.UserLoginColumns)
+                columns.UserLoginColumns)
                 .PrimaryKey(t => new { t.LoginProvider, t.ProviderKey, t.UserId })
                 .ForeignKey("dbo.IdentityUsers", t => t.IdentityUser_Id)
                 .Index(t => t.IdentityUser_Id);
@@ -379,7 +378,7 @@ namespace DataAccess.Migrations
 
             CreateTable(
                 "dbo.AspNetUserRoles",
-                tableColumns.UserRoleColumns)
+                columns.UserRoleColumns)
                 .PrimaryKey(t => new { t.UserId, t.RoleId })
                 .ForeignKey("dbo.AspNetRoles", t => t.RoleId, cascadeDelete: true)
                 .ForeignKey("dbo.IdentityUsers", t => t.IdentityUser_Id)
@@ -388,7 +387,7 @@ namespace DataAccess.Migrations
 
             CreateTable(
                 "dbo.ElectronicDrawTicketHeader",
-                tableColumns.KeyedPairColumns)
+                columns.ElectronicDrawTicketHeaderColumns)
                 .PrimaryKey(t => t.ID);
 
             CreateTable(
@@ -872,37 +871,37 @@ namespace DataAccess.Migrations
 
         // The column holders of the helpers: each property, in order, names a column, and EF reads
         // them by reflection. Two helpers that return the same holder give the same column names.
-        private sealed record a<TID, TUID, TName, TDescription>(TID ID, TUID UID, TName Name, TDescription Description);
-        private sealed record b<TAuditEntryID, TEntitySetName, TEntityTypeName, TState, TStateName, TCreatedBy, TCreatedDate, TUserID, TDiscriminator>(TAuditEntryID AuditEntryID, TEntitySetName EntitySetName, TEntityTypeName EntityTypeName, TState State, TStateName StateName, TCreatedBy CreatedBy, TCreatedDate CreatedDate, TUserID UserID, TDiscriminator Discriminator);
-        private sealed record d<TAuditEntryPropertyID, TAuditEntryID, TRelationName, TPropertyName, TOldValue, TNewValue>(TAuditEntryPropertyID AuditEntryPropertyID, TAuditEntryID AuditEntryID, TRelationName RelationName, TPropertyName PropertyName, TOldValue OldValue, TNewValue NewValue);
-        private sealed record e<TID, TPromotionItemID, TThemeType, TNumberOfDice>(TID ID, TPromotionItemID PromotionItemID, TThemeType ThemeType, TNumberOfDice NumberOfDice);
-        private sealed record f<TID, TPrizeID, TQuantity, TDiceAPrizeConfig_ID>(TID ID, TPrizeID PrizeID, TQuantity Quantity, TDiceAPrizeConfig_ID DiceAPrizeConfig_ID);
-        private sealed record g<TID, TUID, TPromotionItemID, TEntryDetailTxID, TQuantity>(TID ID, TUID UID, TPromotionItemID PromotionItemID, TEntryDetailTxID EntryDetailTxID, TQuantity Quantity);
-        private sealed record h<TID, TPromotionItemID, TThemeType, TCyclicTicketID, TCurrentCyclicNo>(TID ID, TPromotionItemID PromotionItemID, TThemeType ThemeType, TCyclicTicketID CyclicTicketID, TCurrentCyclicNo CurrentCyclicNo);
-        private sealed record i<TID, TElectronicDrawConfigID, TName>(TID ID, TElectronicDrawConfigID ElectronicDrawConfigID, TName Name);
-        private sealed record j<TID, TElectronicDrawGroupID, TPrizeID>(TID ID, TElectronicDrawGroupID ElectronicDrawGroupID, TPrizeID PrizeID);
-        private sealed record k<TID, TPromotionItemID, TIsDaily, TIsOncePerUser>(TID ID, TPromotionItemID PromotionItemID, TIsDaily IsDaily, TIsOncePerUser IsOncePerUser);
-        private sealed record l<TID, TPointsCriteriaHeaderID, TTierID, TGroupID, TEntries>(TID ID, TPointsCriteriaHeaderID PointsCriteriaHeaderID, TTierID TierID, TGroupID GroupID, TEntries Entries);
-        private sealed record n<TID, TUID, TName>(TID ID, TUID UID, TName Name);
-        private sealed record o<TID, TUID, TDuration, TName>(TID ID, TUID UID, TDuration Duration, TName Name);
-        private sealed record p<TID, TName, TDescription, TIPAddress, TMACAddress, TPort>(TID ID, TName Name, TDescription Description, TIPAddress IPAddress, TMACAddress MACAddress, TPort Port);
-        private sealed record q<TID, TPromotionItemID, TPointsTypeID, TEvaluateWithMaxAmount, TEvaluateWithMaxDays>(TID ID, TPromotionItemID PromotionItemID, TPointsTypeID PointsTypeID, TEvaluateWithMaxAmount EvaluateWithMaxAmount, TEvaluateWithMaxDays EvaluateWithMaxDays);
-        private sealed record r<TID, TPurchaseCriteriaHeaderID, TTierID, TGroupID, TMinimumAmount, TMaximumAmount, TIsMultiplier, TEntries, TIsCumulative>(TID ID, TPurchaseCriteriaHeaderID PurchaseCriteriaHeaderID, TTierID TierID, TGroupID GroupID, TMinimumAmount MinimumAmount, TMaximumAmount MaximumAmount, TIsMultiplier IsMultiplier, TEntries Entries, TIsCumulative IsCumulative);
-        private sealed record s<TID, TUID, TName, TPath, TIsSystem>(TID ID, TUID UID, TName Name, TPath Path, TIsSystem IsSystem);
-        private sealed record u<TID, TUID, TTitle, TDescription, TPromotionItemID, TMediaType, TUrl, TIsDefault, TThumbnailUrl, TCreatedDate>(TID ID, TUID UID, TTitle Title, TDescription Description, TPromotionItemID PromotionItemID, TMediaType MediaType, TUrl Url, TIsDefault IsDefault, TThumbnailUrl ThumbnailUrl, TCreatedDate CreatedDate);
-        private sealed record v<TID, TPromotionItemID, TTitle, TDescription, TCanPrint, TCanEmail, TCanSms, TShowOnKiosk, TShowOnWeb>(TID ID, TPromotionItemID PromotionItemID, TTitle Title, TDescription Description, TCanPrint CanPrint, TCanEmail CanEmail, TCanSms CanSms, TShowOnKiosk ShowOnKiosk, TShowOnWeb ShowOnWeb);
-        private sealed record w<TID, TKioskID, TAppName, TPlaylistID>(TID ID, TKioskID KioskID, TAppName AppName, TPlaylistID PlaylistID);
-        private sealed record x<TID, TVisitsCriteriaHeaderID, TTierID, TGroupID, TIsConsecutive, TNumberOfVisits>(TID ID, TVisitsCriteriaHeaderID VisitsCriteriaHeaderID, TTierID TierID, TGroupID GroupID, TIsConsecutive IsConsecutive, TNumberOfVisits NumberOfVisits);
-        private sealed record y<TID, TPromotionItemID, TStartDateTime, TEndDateTime, TDrawDateTime, TClaimExpiryDateTime, TIsRecurring, TRecurUntil, TIsCancelled, TCancelledDateTime>(TID ID, TPromotionItemID PromotionItemID, TStartDateTime StartDateTime, TEndDateTime EndDateTime, TDrawDateTime DrawDateTime, TClaimExpiryDateTime ClaimExpiryDateTime, TIsRecurring IsRecurring, TRecurUntil RecurUntil, TIsCancelled IsCancelled, TCancelledDateTime CancelledDateTime);
-        private sealed record z<TID, TUID, TPromotionItemID, TName, TOdds, TPrice, TCost, TFrequency, TRemainFreq, TOddsMin, TOddsMax, TExtraOdds, TIsDefault, TExtraProb, TDefaultGiveAway>(TID ID, TUID UID, TPromotionItemID PromotionItemID, TName Name, TOdds Odds, TPrice Price, TCost Cost, TFrequency Frequency, TRemainFreq RemainFreq, TOddsMin OddsMin, TOddsMax OddsMax, TExtraOdds ExtraOdds, TIsDefault IsDefault, TExtraProb ExtraProb, TDefaultGiveAway DefaultGiveAway);
-        private sealed record aj<TID, TDrawUID, TElectronicDrawConfigID, TGroupUID, TElectronicDrawGroupID, TPrizeUID, TElectronicDrawPrizeID, TTicketNumber, TAccountNumber>(TID ID, TDrawUID DrawUID, TElectronicDrawConfigID ElectronicDrawConfigID, TGroupUID GroupUID, TElectronicDrawGroupID ElectronicDrawGroupID, TPrizeUID PrizeUID, TElectronicDrawPrizeID ElectronicDrawPrizeID, TTicketNumber TicketNumber, TAccountNumber AccountNumber);
-        private sealed record ak<TID, TUID, TPackageID, TMerchantID, TMerchantKey, TAmount, TItemName, TQuantity, TStatus, TCreatedDate, TCompletedDate, TCancelledDate, TPaymentID, TSignature, TReturnUrl, TCancelUrl, TNotifyUrl, TUserID>(TID ID, TUID UID, TPackageID PackageID, TMerchantID MerchantID, TMerchantKey MerchantKey, TAmount Amount, TItemName ItemName, TQuantity Quantity, TStatus Status, TCreatedDate CreatedDate, TCompletedDate CompletedDate, TCancelledDate CancelledDate, TPaymentID PaymentID, TSignature Signature, TReturnUrl ReturnUrl, TCancelUrl CancelUrl, TNotifyUrl NotifyUrl, TUserID UserID);
-        private sealed record al<TID, TName, TDescription, TTokens, TPrice, TValidDays, TCurrency>(TID ID, TName Name, TDescription Description, TTokens Tokens, TPrice Price, TValidDays ValidDays, TCurrency Currency);
-        private sealed record am<TId, TEmail, TEmailConfirmed, TPasswordHash, TSecurityStamp, TPhoneNumber, TPhoneNumberConfirmed, TTwoFactorEnabled, TLockoutEndDateUtc, TLockoutEnabled, TAccessFailedCount, TUserName>(TId Id, TEmail Email, TEmailConfirmed EmailConfirmed, TPasswordHash PasswordHash, TSecurityStamp SecurityStamp, TPhoneNumber PhoneNumber, TPhoneNumberConfirmed PhoneNumberConfirmed, TTwoFactorEnabled TwoFactorEnabled, TLockoutEndDateUtc LockoutEndDateUtc, TLockoutEnabled LockoutEnabled, TAccessFailedCount AccessFailedCount, TUserName UserName);
-        private sealed record an<TId, TUserId, TClaimType, TClaimValue, TIdentityUser_Id>(TId Id, TUserId UserId, TClaimType ClaimType, TClaimValue ClaimValue, TIdentityUser_Id IdentityUser_Id);
-        private sealed record ao<TLoginProvider, TProviderKey, TUserId, TIdentityUser_Id>(TLoginProvider LoginProvider, TProviderKey ProviderKey, TUserId UserId, TIdentityUser_Id IdentityUser_Id);
-        private sealed record aq<TUserId, TRoleId, TIdentityUser_Id>(TUserId UserId, TRoleId RoleId, TIdentityUser_Id IdentityUser_Id);
-        private sealed record at<TID, TUID, TName, TDescription, TArea_ID>(TID ID, TUID UID, TName Name, TDescription Description, TArea_ID Area_ID);
-        private sealed record au<TID, TUID, TPromotionItemID, TLastTicketNumber>(TID ID, TUID UID, TPromotionItemID PromotionItemID, TLastTicketNumber LastTicketNumber);
+        private sealed record NamedTypeColumnSet<TID, TUID, TName, TDescription>(TID ID, TUID UID, TName Name, TDescription Description);
+        private sealed record AuditEntryColumnSet<TAuditEntryID, TEntitySetName, TEntityTypeName, TState, TStateName, TCreatedBy, TCreatedDate, TUserID, TDiscriminator>(TAuditEntryID AuditEntryID, TEntitySetName EntitySetName, TEntityTypeName EntityTypeName, TState State, TStateName StateName, TCreatedBy CreatedBy, TCreatedDate CreatedDate, TUserID UserID, TDiscriminator Discriminator);
+        private sealed record AuditEntryPropertyColumnSet<TAuditEntryPropertyID, TAuditEntryID, TRelationName, TPropertyName, TOldValue, TNewValue>(TAuditEntryPropertyID AuditEntryPropertyID, TAuditEntryID AuditEntryID, TRelationName RelationName, TPropertyName PropertyName, TOldValue OldValue, TNewValue NewValue);
+        private sealed record DiceAPrizeConfigColumnSet<TID, TPromotionItemID, TThemeType, TNumberOfDice>(TID ID, TPromotionItemID PromotionItemID, TThemeType ThemeType, TNumberOfDice NumberOfDice);
+        private sealed record DiceAPrizePrizeColumnSet<TID, TPrizeID, TQuantity, TDiceAPrizeConfig_ID>(TID ID, TPrizeID PrizeID, TQuantity Quantity, TDiceAPrizeConfig_ID DiceAPrizeConfig_ID);
+        private sealed record VoucherTicketColumnSet<TID, TUID, TPromotionItemID, TEntryDetailTxID, TQuantity>(TID ID, TUID UID, TPromotionItemID PromotionItemID, TEntryDetailTxID EntryDetailTxID, TQuantity Quantity);
+        private sealed record ElectronicDrawConfigColumnSet<TID, TPromotionItemID, TThemeType, TCyclicTicketID, TCurrentCyclicNo>(TID ID, TPromotionItemID PromotionItemID, TThemeType ThemeType, TCyclicTicketID CyclicTicketID, TCurrentCyclicNo CurrentCyclicNo);
+        private sealed record ElectronicDrawGroupColumnSet<TID, TElectronicDrawConfigID, TName>(TID ID, TElectronicDrawConfigID ElectronicDrawConfigID, TName Name);
+        private sealed record ElectronicDrawPrizeColumnSet<TID, TElectronicDrawGroupID, TPrizeID>(TID ID, TElectronicDrawGroupID ElectronicDrawGroupID, TPrizeID PrizeID);
+        private sealed record FreeCriteriaHeaderColumnSet<TID, TPromotionItemID, TIsDaily, TIsOncePerUser>(TID ID, TPromotionItemID PromotionItemID, TIsDaily IsDaily, TIsOncePerUser IsOncePerUser);
+        private sealed record PointsCriteriaDetailColumnSet<TID, TPointsCriteriaHeaderID, TTierID, TGroupID, TEntries>(TID ID, TPointsCriteriaHeaderID PointsCriteriaHeaderID, TTierID TierID, TGroupID GroupID, TEntries Entries);
+        private sealed record AreaColumnSet<TID, TUID, TName>(TID ID, TUID UID, TName Name);
+        private sealed record PlaylistColumnSet<TID, TUID, TDuration, TName>(TID ID, TUID UID, TDuration Duration, TName Name);
+        private sealed record RegisteredPrinterColumnSet<TID, TName, TDescription, TIPAddress, TMACAddress, TPort>(TID ID, TName Name, TDescription Description, TIPAddress IPAddress, TMACAddress MACAddress, TPort Port);
+        private sealed record CriteriaHeaderColumnSet<TID, TPromotionItemID, TPointsTypeID, TEvaluateWithMaxAmount, TEvaluateWithMaxDays>(TID ID, TPromotionItemID PromotionItemID, TPointsTypeID PointsTypeID, TEvaluateWithMaxAmount EvaluateWithMaxAmount, TEvaluateWithMaxDays EvaluateWithMaxDays);
+        private sealed record PurchaseCriteriaDetailColumnSet<TID, TPurchaseCriteriaHeaderID, TTierID, TGroupID, TMinimumAmount, TMaximumAmount, TIsMultiplier, TEntries, TIsCumulative>(TID ID, TPurchaseCriteriaHeaderID PurchaseCriteriaHeaderID, TTierID TierID, TGroupID GroupID, TMinimumAmount MinimumAmount, TMaximumAmount MaximumAmount, TIsMultiplier IsMultiplier, TEntries Entries, TIsCumulative IsCumulative);
+        private sealed record SystemFolderColumnSet<TID, TUID, TName, TPath, TIsSystem>(TID ID, TUID UID, TName Name, TPath Path, TIsSystem IsSystem);
+        private sealed record PromotionItemMediaColumnSet<TID, TUID, TTitle, TDescription, TPromotionItemID, TMediaType, TUrl, TIsDefault, TThumbnailUrl, TCreatedDate>(TID ID, TUID UID, TTitle Title, TDescription Description, TPromotionItemID PromotionItemID, TMediaType MediaType, TUrl Url, TIsDefault IsDefault, TThumbnailUrl ThumbnailUrl, TCreatedDate CreatedDate);
+        private sealed record PromotionItemDetailColumnSet<TID, TPromotionItemID, TTitle, TDescription, TCanPrint, TCanEmail, TCanSms, TShowOnKiosk, TShowOnWeb>(TID ID, TPromotionItemID PromotionItemID, TTitle Title, TDescription Description, TCanPrint CanPrint, TCanEmail CanEmail, TCanSms CanSms, TShowOnKiosk ShowOnKiosk, TShowOnWeb ShowOnWeb);
+        private sealed record KioskAssignedPlaylistColumnSet<TID, TKioskID, TAppName, TPlaylistID>(TID ID, TKioskID KioskID, TAppName AppName, TPlaylistID PlaylistID);
+        private sealed record VisitsCriteriaDetailColumnSet<TID, TVisitsCriteriaHeaderID, TTierID, TGroupID, TIsConsecutive, TNumberOfVisits>(TID ID, TVisitsCriteriaHeaderID VisitsCriteriaHeaderID, TTierID TierID, TGroupID GroupID, TIsConsecutive IsConsecutive, TNumberOfVisits NumberOfVisits);
+        private sealed record PromotionItemPeriodColumnSet<TID, TPromotionItemID, TStartDateTime, TEndDateTime, TDrawDateTime, TClaimExpiryDateTime, TIsRecurring, TRecurUntil, TIsCancelled, TCancelledDateTime>(TID ID, TPromotionItemID PromotionItemID, TStartDateTime StartDateTime, TEndDateTime EndDateTime, TDrawDateTime DrawDateTime, TClaimExpiryDateTime ClaimExpiryDateTime, TIsRecurring IsRecurring, TRecurUntil RecurUntil, TIsCancelled IsCancelled, TCancelledDateTime CancelledDateTime);
+        private sealed record PromotionItemPrizeColumnSet<TID, TUID, TPromotionItemID, TName, TOdds, TPrice, TCost, TFrequency, TRemainFreq, TOddsMin, TOddsMax, TExtraOdds, TIsDefault, TExtraProb, TDefaultGiveAway>(TID ID, TUID UID, TPromotionItemID PromotionItemID, TName Name, TOdds Odds, TPrice Price, TCost Cost, TFrequency Frequency, TRemainFreq RemainFreq, TOddsMin OddsMin, TOddsMax OddsMax, TExtraOdds ExtraOdds, TIsDefault IsDefault, TExtraProb ExtraProb, TDefaultGiveAway DefaultGiveAway);
+        private sealed record ElectronicDrawWinnerColumnSet<TID, TDrawUID, TElectronicDrawConfigID, TGroupUID, TElectronicDrawGroupID, TPrizeUID, TElectronicDrawPrizeID, TTicketNumber, TAccountNumber>(TID ID, TDrawUID DrawUID, TElectronicDrawConfigID ElectronicDrawConfigID, TGroupUID GroupUID, TElectronicDrawGroupID ElectronicDrawGroupID, TPrizeUID PrizeUID, TElectronicDrawPrizeID ElectronicDrawPrizeID, TTicketNumber TicketNumber, TAccountNumber AccountNumber);
+        private sealed record PayFastTxColumnSet<TID, TUID, TPackageID, TMerchantID, TMerchantKey, TAmount, TItemName, TQuantity, TStatus, TCreatedDate, TCompletedDate, TCancelledDate, TPaymentID, TSignature, TReturnUrl, TCancelUrl, TNotifyUrl, TUserID>(TID ID, TUID UID, TPackageID PackageID, TMerchantID MerchantID, TMerchantKey MerchantKey, TAmount Amount, TItemName ItemName, TQuantity Quantity, TStatus Status, TCreatedDate CreatedDate, TCompletedDate CompletedDate, TCancelledDate CancelledDate, TPaymentID PaymentID, TSignature Signature, TReturnUrl ReturnUrl, TCancelUrl CancelUrl, TNotifyUrl NotifyUrl, TUserID UserID);
+        private sealed record PackageColumnSet<TID, TName, TDescription, TTokens, TPrice, TValidDays, TCurrency>(TID ID, TName Name, TDescription Description, TTokens Tokens, TPrice Price, TValidDays ValidDays, TCurrency Currency);
+        private sealed record UserColumnSet<TId, TEmail, TEmailConfirmed, TPasswordHash, TSecurityStamp, TPhoneNumber, TPhoneNumberConfirmed, TTwoFactorEnabled, TLockoutEndDateUtc, TLockoutEnabled, TAccessFailedCount, TUserName>(TId Id, TEmail Email, TEmailConfirmed EmailConfirmed, TPasswordHash PasswordHash, TSecurityStamp SecurityStamp, TPhoneNumber PhoneNumber, TPhoneNumberConfirmed PhoneNumberConfirmed, TTwoFactorEnabled TwoFactorEnabled, TLockoutEndDateUtc LockoutEndDateUtc, TLockoutEnabled LockoutEnabled, TAccessFailedCount AccessFailedCount, TUserName UserName);
+        private sealed record UserClaimColumnSet<TId, TUserId, TClaimType, TClaimValue, TIdentityUser_Id>(TId Id, TUserId UserId, TClaimType ClaimType, TClaimValue ClaimValue, TIdentityUser_Id IdentityUser_Id);
+        private sealed record UserLoginColumnSet<TLoginProvider, TProviderKey, TUserId, TIdentityUser_Id>(TLoginProvider LoginProvider, TProviderKey ProviderKey, TUserId UserId, TIdentityUser_Id IdentityUser_Id);
+        private sealed record UserRoleColumnSet<TUserId, TRoleId, TIdentityUser_Id>(TUserId UserId, TRoleId RoleId, TIdentityUser_Id IdentityUser_Id);
+        private sealed record KioskColumnSet<TID, TUID, TName, TDescription, TArea_ID>(TID ID, TUID UID, TName Name, TDescription Description, TArea_ID Area_ID);
+        private sealed record ElectronicDrawTicketHeaderColumnSet<TID, TUID, TPromotionItemID, TLastTicketNumber>(TID ID, TUID UID, TPromotionItemID PromotionItemID, TLastTicketNumber LastTicketNumber);
     }
 }
