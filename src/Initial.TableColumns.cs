@@ -16,28 +16,17 @@ namespace DataAccess.Migrations
             internal NamedTypeColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel> TierColumns(
                 System.Data.Entity.Migrations.Builders.ColumnBuilder c)
             {
-                var idBuilder = c;
-                // False makes the column NOT NULL. Passing null would leave it nullable, because
-                // Entity Framework adds NOT NULL only when this is explicitly false.
-                var idNullable = new bool?(false);
-                // Identity means the database assigns the values, so inserts must not supply this
-                // column.
-                var idIdentity = true;
-                int? intValue;
-                // The intValue local is reused. Here it is the Int default value (none), and later
-                // it becomes the string length. Moving the reassignment above this call would give
-                // the id column a default of 100.
-                intValue = null;
-                var idColumn = idBuilder.Int(idNullable, idIdentity, intValue, null, null, null, null);
-                // Identity is off and the default is an empty Guid?, so the database has no
-                // default. Every insert must therefore supply the value.
-                var guidColumn = c.Guid(new bool?(false), false, new System.Guid?(), null, null, null, null);
-                var firstTextColumn = c.String(new bool?(false), new int?(50), null, null, null, null, null, null, null);
-                var secondTextBuilder = c;
-                intValue = new int?(100);
-                // The null first argument leaves this column nullable. The 100 comes from intValue
-                // as reassigned just above.
-                return new NamedTypeColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(idColumn, guidColumn, firstTextColumn, secondTextBuilder.String(null, intValue, null, null, null, null, null, null, null));
+                return new NamedTypeColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(
+                    // False makes the column NOT NULL. Passing null would leave it nullable, because
+                    // Entity Framework adds NOT NULL only when this is explicitly false.
+                    // Identity means the database assigns the values, so inserts must not supply this
+                    // column.
+                    c.Int(false, true, null, null, null, null, null),
+                    // Identity is off and there is no default, so every insert must supply the value.
+                    c.Guid(false, false, null, null, null, null, null),
+                    c.String(false, 50, null, null, null, null, null, null, null),
+                    // The null first argument leaves this column nullable.
+                    c.String(null, 100, null, null, null, null, null, null, null));
             }
 
             /// <summary>
@@ -48,43 +37,25 @@ namespace DataAccess.Migrations
             internal AuditEntryColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel> AuditEntryColumns(
                 System.Data.Entity.Migrations.Builders.ColumnBuilder c)
             {
-                var idBuilder = c;
-                var idNullable = new bool?(false);
-                var idIdentity = true;
-                int? intValue;
-                // Null at this point, so the id column gets no default value. Each later
-                // assignment to intValue sets only the length of the string that follows it.
-                intValue = null;
-                var idColumn = idBuilder.Int(idNullable, idIdentity, intValue, null, null, null, null);
-                var secondBuilder = c;
-                intValue = new int?(255);
-                var secondColumn = secondBuilder.String(null, intValue, null, null, null, null, null, null, null);
-                var thirdBuilder = c;
-                intValue = new int?(255);
-                var thirdColumn = thirdBuilder.String(null, intValue, null, null, null, null, null, null, null);
-                // This int is neither nullable nor identity and has no default, so inserts that
-                // omit it fail.
-                var numberColumn = c.Int(new bool?(false), false, null, null, null, null, null);
-                var fifthBuilder = c;
-                intValue = new int?(255);
-                var fifthColumn = fifthBuilder.String(null, intValue, null, null, null, null, null, null, null);
-                var sixthBuilder = c;
-                intValue = new int?(255);
-                var sixthColumn = sixthBuilder.String(null, intValue, null, null, null, null, null, null, null);
-                // The date is NOT NULL with no default, so every insert must supply it. A null
-                // precision leaves the provider's own precision.
-                var dateColumn = c.DateTime(new bool?(false), null, null, null, null, null, null);
-                var textBuilder = c;
-                bool? nullable;
-                nullable = null;
-                // With no maximum length the provider's unbounded string type is used
-                // (nvarchar(max) on SQL Server). SQL Server cannot use such a column as an index
-                // key.
-                var textColumn = textBuilder.String(nullable, null, null, null, null, null, null, null, null);
-                // The length 128 and NOT NULL are fixed together. Values longer than 128
-                // characters are rejected by the database.
-                var keyColumn = c.String(new bool?(false), new int?(128), null, null, null, null, null, null, null);
-                return new AuditEntryColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(idColumn, secondColumn, thirdColumn, numberColumn, fifthColumn, sixthColumn, dateColumn, textColumn, keyColumn);
+                return new AuditEntryColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(
+                    c.Int(false, true, null, null, null, null, null),
+                    c.String(null, 255, null, null, null, null, null, null, null),
+                    c.String(null, 255, null, null, null, null, null, null, null),
+                    // This int is neither nullable nor identity and has no default, so inserts that
+                    // omit it fail.
+                    c.Int(false, false, null, null, null, null, null),
+                    c.String(null, 255, null, null, null, null, null, null, null),
+                    c.String(null, 255, null, null, null, null, null, null, null),
+                    // The date is NOT NULL with no default, so every insert must supply it. A null
+                    // precision leaves the provider's own precision.
+                    c.DateTime(false, null, null, null, null, null, null),
+                    // With no maximum length the provider's unbounded string type is used
+                    // (nvarchar(max) on SQL Server). SQL Server cannot use such a column as an index
+                    // key.
+                    c.String(null, null, null, null, null, null, null, null, null),
+                    // The length 128 and NOT NULL are fixed together. Values longer than 128
+                    // characters are rejected by the database.
+                    c.String(false, 128, null, null, null, null, null, null, null));
             }
 
             /// <summary>
@@ -94,32 +65,14 @@ namespace DataAccess.Migrations
             internal AuditEntryPropertyColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel> AuditEntryPropertyColumns(
                 System.Data.Entity.Migrations.Builders.ColumnBuilder c)
             {
-                var idBuilder = c;
-                var idNullable = new bool?(false);
-                var idIdentity = true;
-                int? intValue;
-                intValue = null;
-                var idColumn = idBuilder.Int(idNullable, idIdentity, intValue, null, null, null, null);
-                var numberBuilder = c;
-                var numberNullable = new bool?(false);
-                var numberIdentity = false;
-                intValue = null;
-                var numberColumn = numberBuilder.Int(numberNullable, numberIdentity, intValue, null, null, null, null);
-                var thirdBuilder = c;
-                intValue = new int?(255);
-                var thirdColumn = thirdBuilder.String(null, intValue, null, null, null, null, null, null, null);
-                var fourthBuilder = c;
-                intValue = new int?(255);
-                var fourthColumn = fourthBuilder.String(null, intValue, null, null, null, null, null, null, null);
-                var fifthBuilder = c;
-                bool? nullable;
-                // nullable is assigned null before each use, so both unbounded strings allow NULL.
-                nullable = null;
-                var fifthColumn = fifthBuilder.String(nullable, null, null, null, null, null, null, null, null);
-                var sixthBuilder = c;
-                nullable = null;
-                var sixthColumn = sixthBuilder.String(nullable, null, null, null, null, null, null, null, null);
-                return new AuditEntryPropertyColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(idColumn, numberColumn, thirdColumn, fourthColumn, fifthColumn, sixthColumn);
+                return new AuditEntryPropertyColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(
+                    c.Int(false, true, null, null, null, null, null),
+                    c.Int(false, false, null, null, null, null, null),
+                    c.String(null, 255, null, null, null, null, null, null, null),
+                    c.String(null, 255, null, null, null, null, null, null, null),
+                    // Both unbounded strings allow NULL.
+                    c.String(null, null, null, null, null, null, null, null, null),
+                    c.String(null, null, null, null, null, null, null, null, null));
             }
 
             internal DiceAPrizeConfigColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel> DiceAPrizeConfigColumns(
@@ -127,7 +80,7 @@ namespace DataAccess.Migrations
             {
                 // Four non-null ints, with only the first one as identity. The other three have no
                 // default, so inserts must supply them.
-                return new DiceAPrizeConfigColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(new bool?(false), true, null, null, null, null, null), c.Int(new bool?(false), false, null, null, null, null, null), c.Int(new bool?(false), false, null, null, null, null, null), c.Int(new bool?(false), false, null, null, null, null, null));
+                return new DiceAPrizeConfigColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(false, true, null, null, null, null, null), c.Int(false, false, null, null, null, null, null), c.Int(false, false, null, null, null, null, null), c.Int(false, false, null, null, null, null, null));
             }
 
             internal DiceAPrizePrizeColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel> DiceAPrizePrizeColumns(
@@ -135,14 +88,14 @@ namespace DataAccess.Migrations
             {
                 // Same as DiceAPrizeConfigColumns except the last int, which is nullable because its first argument is
                 // null.
-                return new DiceAPrizePrizeColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(new bool?(false), true, null, null, null, null, null), c.Int(new bool?(false), false, null, null, null, null, null), c.Int(new bool?(false), false, null, null, null, null, null), c.Int(null, false, null, null, null, null, null));
+                return new DiceAPrizePrizeColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(false, true, null, null, null, null, null), c.Int(false, false, null, null, null, null, null), c.Int(false, false, null, null, null, null, null), c.Int(null, false, null, null, null, null, null));
             }
 
             internal VoucherTicketColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel> VoucherTicketColumns(
                 System.Data.Entity.Migrations.Builders.ColumnBuilder c)
             {
                 // Builds an identity int, a non-null Guid with no default and three non-null ints.
-                return new VoucherTicketColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(new bool?(false), true, null, null, null, null, null), c.Guid(new bool?(false), false, new System.Guid?(), null, null, null, null), c.Int(new bool?(false), false, null, null, null, null, null), c.Int(new bool?(false), false, null, null, null, null, null), c.Int(new bool?(false), false, null, null, null, null, null));
+                return new VoucherTicketColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(false, true, null, null, null, null, null), c.Guid(false, false, null, null, null, null, null), c.Int(false, false, null, null, null, null, null), c.Int(false, false, null, null, null, null, null), c.Int(false, false, null, null, null, null, null));
             }
 
             internal ElectronicDrawConfigColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel> ElectronicDrawConfigColumns(
@@ -150,7 +103,7 @@ namespace DataAccess.Migrations
             {
                 // The Boolean is NOT NULL with no default, so inserts must give it explicitly.
                 // Only the last int may be null.
-                return new ElectronicDrawConfigColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(new bool?(false), true, null, null, null, null, null), c.Int(new bool?(false), false, null, null, null, null, null), c.Int(new bool?(false), false, null, null, null, null, null), c.Boolean(new bool?(false), null, null, null, null, null), c.Int(null, false, null, null, null, null, null));
+                return new ElectronicDrawConfigColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(false, true, null, null, null, null, null), c.Int(false, false, null, null, null, null, null), c.Int(false, false, null, null, null, null, null), c.Boolean(false, null, null, null, null, null), c.Int(null, false, null, null, null, null, null));
             }
 
             internal ElectronicDrawGroupColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel> ElectronicDrawGroupColumns(
@@ -158,34 +111,34 @@ namespace DataAccess.Migrations
             {
                 // The string here has no maximum length but is NOT NULL, so an empty string is
                 // allowed while null is not.
-                return new ElectronicDrawGroupColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(new bool?(false), true, null, null, null, null, null), c.Int(new bool?(false), false, null, null, null, null, null), c.String(new bool?(false), null, null, null, null, null, null, null, null));
+                return new ElectronicDrawGroupColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(false, true, null, null, null, null, null), c.Int(false, false, null, null, null, null, null), c.String(false, null, null, null, null, null, null, null, null));
             }
 
             internal ElectronicDrawPrizeColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel> ElectronicDrawPrizeColumns(
                 System.Data.Entity.Migrations.Builders.ColumnBuilder c)
             {
-                return new ElectronicDrawPrizeColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(new bool?(false), true, null, null, null, null, null), c.Int(new bool?(false), false, null, null, null, null, null), c.Int(new bool?(false), false, null, null, null, null, null));
+                return new ElectronicDrawPrizeColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(false, true, null, null, null, null, null), c.Int(false, false, null, null, null, null, null), c.Int(false, false, null, null, null, null, null));
             }
 
             internal FreeCriteriaHeaderColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel> FreeCriteriaHeaderColumns(
                 System.Data.Entity.Migrations.Builders.ColumnBuilder c)
             {
                 // Both Boolean columns are NOT NULL with no database default.
-                return new FreeCriteriaHeaderColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(new bool?(false), true, null, null, null, null, null), c.Int(new bool?(false), false, null, null, null, null, null), c.Boolean(new bool?(false), null, null, null, null, null), c.Boolean(new bool?(false), null, null, null, null, null));
+                return new FreeCriteriaHeaderColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(false, true, null, null, null, null, null), c.Int(false, false, null, null, null, null, null), c.Boolean(false, null, null, null, null, null), c.Boolean(false, null, null, null, null, null));
             }
 
             internal PointsCriteriaDetailColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel> PointsCriteriaDetailColumns(
                 System.Data.Entity.Migrations.Builders.ColumnBuilder c)
             {
                 // The third and fourth ints are nullable. The second and fifth are NOT NULL.
-                return new PointsCriteriaDetailColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(new bool?(false), true, null, null, null, null, null), c.Int(new bool?(false), false, null, null, null, null, null), c.Int(null, false, null, null, null, null, null), c.Int(null, false, null, null, null, null, null), c.Int(new bool?(false), false, null, null, null, null, null));
+                return new PointsCriteriaDetailColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(false, true, null, null, null, null, null), c.Int(false, false, null, null, null, null, null), c.Int(null, false, null, null, null, null, null), c.Int(null, false, null, null, null, null, null), c.Int(false, false, null, null, null, null, null));
             }
 
             internal AreaColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel> AreaColumns(
                 System.Data.Entity.Migrations.Builders.ColumnBuilder c)
             {
                 // The string is limited to 150 characters and must not be null.
-                return new AreaColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(new bool?(false), true, null, null, null, null, null), c.Guid(new bool?(false), false, new System.Guid?(), null, null, null, null), c.String(new bool?(false), new int?(150), null, null, null, null, null, null, null));
+                return new AreaColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(false, true, null, null, null, null, null), c.Guid(false, false, null, null, null, null, null), c.String(false, 150, null, null, null, null, null, null, null));
             }
 
             internal PlaylistColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel> PlaylistColumns(
@@ -193,7 +146,7 @@ namespace DataAccess.Migrations
             {
                 // Builds an identity int, a non-null Guid with no default, a non-null int and a
                 // non-null unbounded string.
-                return new PlaylistColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(new bool?(false), true, null, null, null, null, null), c.Guid(new bool?(false), false, new System.Guid?(), null, null, null, null), c.Int(new bool?(false), false, null, null, null, null, null), c.String(new bool?(false), null, null, null, null, null, null, null, null));
+                return new PlaylistColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(false, true, null, null, null, null, null), c.Guid(false, false, null, null, null, null, null), c.Int(false, false, null, null, null, null, null), c.String(false, null, null, null, null, null, null, null, null));
             }
 
             internal NamedTypeColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel> PointsTypeColumns(
@@ -202,7 +155,7 @@ namespace DataAccess.Migrations
                 // This returns the same type as TierColumns, but here both strings are NOT NULL with at
                 // most 100 characters. In TierColumns the first string is limited to 50 and the second may
                 // be null.
-                return new NamedTypeColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(new bool?(false), true, null, null, null, null, null), c.Guid(new bool?(false), false, new System.Guid?(), null, null, null, null), c.String(new bool?(false), new int?(100), null, null, null, null, null, null, null), c.String(new bool?(false), new int?(100), null, null, null, null, null, null, null));
+                return new NamedTypeColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(false, true, null, null, null, null, null), c.Guid(false, false, null, null, null, null, null), c.String(false, 100, null, null, null, null, null, null, null), c.String(false, 100, null, null, null, null, null, null, null));
             }
 
             internal RegisteredPrinterColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel> RegisteredPrinterColumns(
@@ -210,7 +163,7 @@ namespace DataAccess.Migrations
             {
                 // Of the four unbounded strings, only the second one passed allows NULL. The final
                 // int is NOT NULL and not identity.
-                return new RegisteredPrinterColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(new bool?(false), true, null, null, null, null, null), c.String(new bool?(false), null, null, null, null, null, null, null, null), c.String(null, null, null, null, null, null, null, null, null), c.String(new bool?(false), null, null, null, null, null, null, null, null), c.String(new bool?(false), null, null, null, null, null, null, null, null), c.Int(new bool?(false), false, null, null, null, null, null));
+                return new RegisteredPrinterColumnSet<System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel, System.Data.Entity.Migrations.Model.ColumnModel>(c.Int(false, true, null, null, null, null, null), c.String(false, null, null, null, null, null, null, null, null), c.String(null, null, null, null, null, null, null, null, null), c.String(false, null, null, null, null, null, null, null, null), c.String(false, null, null, null, null, null, null, null, null), c.Int(false, false, null, null, null, null, null));
             }
         }
     }
