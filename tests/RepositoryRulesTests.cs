@@ -8,7 +8,7 @@ using static Backend.Tests.DatabaseFixture;
 namespace Backend.Tests
 {
     /// <summary>
-    /// The branches and error paths of RepositoryImp that the jobs rest on.
+    /// The branches and error paths of RepositoryImp that the uses in LibraryTests rest on.
     /// </summary>
     [Collection("database")]
     public class RepositoryRulesTests

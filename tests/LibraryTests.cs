@@ -12,14 +12,14 @@ using static Backend.Tests.DatabaseFixture;
 namespace Backend.Tests
 {
     /// <summary>
-    /// One test for each job the library offers, through DbHelper and DataService as a host uses them.
+    /// One test for each thing the library offers, through DbHelper and DataService as a host uses them.
     /// </summary>
     [Collection("database")]
-    public class JobTests
+    public class LibraryTests
     {
         private readonly DatabaseFixture fixture;
 
-        public JobTests(DatabaseFixture fixture)
+        public LibraryTests(DatabaseFixture fixture)
         {
             this.fixture = fixture;
         }
